@@ -1,0 +1,17 @@
+using Antlr.Runtime;
+using Antlr.Runtime.Tree;
+using ANTLR;
+using ANTLRVHDLParser;
+
+namespace SystemC2XML
+{
+    /// <summary>
+    /// Plain fields with no defaults; each stays null until assigned.
+    /// </summary>
+    class Designitem
+    {
+        public string LibraryName;
+        public string SystemCCode;
+        public string FileName;
+    }
+}
