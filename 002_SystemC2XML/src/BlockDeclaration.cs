@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ANTLRVHDLLexer;
 
 namespace SystemC2XML
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
-using ANTLR;
-using ANTLRVHDLParser;
 
 namespace SystemC2XML
 {

@@ -1,7 +1,5 @@
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
-using ANTLR;
-using ANTLRVHDLParser;
 
 namespace SystemC2XML
 {

@@ -295,7 +295,8 @@ namespace SystemC2XML
             //module ma ulozene jednotlive moduly a input, output. cez tieto moduly budem hladat instancie
             for (int i = 0; i < countOfModules; i++)
             {
-                // Each occurrence of the module name in the remaining top-level text counts as one
+                input = uprava;
+                // Each occurrence of the module name in the top-level text counts as one
                 // instance. The first word after the name, up to a space or "(", becomes the
                 // instance name; for "adder a1(\"a1\");" that gives "a1".
                 for (; input.IndexOf(module[i].name) != -1; )

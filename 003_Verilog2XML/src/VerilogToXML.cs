@@ -6,6 +6,7 @@ using System.Xml.Linq;
 using System.Xml;
 using System.IO;
 using Antlr.Runtime;
+using SystemC2XML;
 namespace Verilog2XML
 {
     public class VerilogToXML
