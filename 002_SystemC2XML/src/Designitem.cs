@@ -6,7 +6,7 @@ namespace SystemC2XML
     /// <summary>
     /// Plain fields with no defaults; each stays null until assigned.
     /// </summary>
-    class Designitem
+    public class Designitem
     {
         public string LibraryName;
         public string SystemCCode;

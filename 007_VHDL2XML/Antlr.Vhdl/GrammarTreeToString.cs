@@ -52,7 +52,10 @@ namespace Antlr.Vhdl
 
         private static string NameToString(ITree tree)
         {
-            string words = ToMyString2(tree).Trim();
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < tree.ChildCount; i++)
+                Append(tree.GetChild(i), sb, true);
+            string words = sb.ToString().Trim();
             foreach (string s in new string[] { "(", ")", ".", ",", "'" })
                 words = words.Replace(" " + s, s).Replace(s + " ", s);
             return words;
@@ -66,7 +69,7 @@ namespace Antlr.Vhdl
 
         private static bool IsName(ITree tree)
         {
-            return tree.Text == "NAME";
+            return tree.Type == vamsCSharp3Parser.NAME;
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using Antlr.Vhdl;
 using Antlr.Runtime;
 using System.Drawing;
+using SystemC2XML;
 
 namespace VHDL2XML
 {
@@ -28,7 +29,7 @@ namespace VHDL2XML
         {
             Designitem d = new Designitem();
             d.LibraryName = libname;
-            d.VhdlCode = vhdlcode;
+            d.SystemCCode = vhdlcode;
             d.FileName = filename;
             designItems.Add(d);
         }
@@ -68,7 +69,7 @@ namespace VHDL2XML
             {
                 // Exposes the current file's source through VHDLCode while it is being parsed.
                 // After the loop it holds the last file's code.
-                VHDLCode = d.VhdlCode;
+                VHDLCode = d.SystemCCode;
                 try
                 {
                     // The whole source is lowercased before lexing. All names stored in the model
