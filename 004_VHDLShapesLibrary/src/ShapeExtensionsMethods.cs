@@ -41,7 +41,7 @@ namespace VHDLShapesLibrary
         /// Matching is exact and case-sensitive after trimming, and unknown text gives No. A null
         /// argument throws on Trim.
         /// </summary>
-        public static ShapeSinkerAnchoring StringToAnchor(string anchor)
+        public static ShapeSinkerAnchoring StringToAnchor(this string anchor)
         {
             anchor = anchor.Trim();
             if (anchor == "left")

@@ -971,7 +971,8 @@ namespace VHDLShapesLibrary
                     }
                     if (pxnav.MoveToAttribute("height", ""))
                     {
-                        fEntity.Height = (float)pxnav.ValueAsDouble;
+                        // -1 (the SystemC and Verilog converters) keeps the default height, as in CreateBeh.
+                        if (pxnav.ValueAsDouble != -1) fEntity.Height = (float)pxnav.ValueAsDouble;
                         pxnav.MoveToParent();
                     }
                     if (pxnav.MoveToChild("InstanceName", mXMLNamespace))
