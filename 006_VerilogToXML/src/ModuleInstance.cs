@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Antlr.Runtime;
-using Antlr.Runtime.Collections;
 using Antlr.Runtime.Tree;
-using Antlr.Runtime.JavaExtensions;
 using AntlrVerilogParser;
 using System.Drawing;
 

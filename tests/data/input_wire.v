@@ -1,0 +1,5 @@
+module buffer (a, y);
+  input wire a;
+  output y;
+  assign y = a;
+endmodule
