@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using VHDLShapesLibrary;
-using VHDL2XML;
+using SystemC2XML;
 
 
 namespace VVSVisualizerClient
@@ -21,7 +21,7 @@ namespace VVSVisualizerClient
         }
         private ArchitectureDeclaration _Architecture;
 
-        public VHDL2XML.ArchitectureDeclaration Architecture
+        public SystemC2XML.ArchitectureDeclaration Architecture
         {
             get { return _Architecture; }
             set { _Architecture = value; }
@@ -64,7 +64,7 @@ namespace VVSVisualizerClient
     {
         private ArchitectureDeclaration _Architecture = new ArchitectureDeclaration();
 
-        public VHDL2XML.ArchitectureDeclaration Architecture
+        public SystemC2XML.ArchitectureDeclaration Architecture
         {
             get { return _Architecture; }
             set { _Architecture = value; }
