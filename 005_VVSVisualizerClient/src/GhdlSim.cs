@@ -233,8 +233,10 @@ namespace VVSVisualizerClient
                 inst = inst + "." + riadky[i].Split(' ')[2];
 
             i++;
-            while (riadky[i].StartsWith("$var"))
+            // A signal of a type the simulator does not dump leaves a $comment line among the $var lines.
+            while (riadky[i].StartsWith("$var") || riadky[i].StartsWith("$comment"))
             {
+                if (riadky[i].StartsWith("$comment")) { i++; continue; }
                 //$var reg    1  & clk $end
                 //$var reg   10  " datain [9:0] $end
 
