@@ -42,7 +42,7 @@ namespace VVSVisualizerClient.Tests
             architectureList.SelectedItem = entityArchitecture;
         }
 
-        public string Shown
+        public string ShownArchitecture
         {
             get { return Current.Architecture.GetEntityArchitectureName(); }
         }
@@ -50,7 +50,7 @@ namespace VVSVisualizerClient.Tests
         /// <summary>
         /// Double-clicks the shown diagram in the middle of the shape.
         /// </summary>
-        public void DoubleClick(Shape shape)
+        public void DoubleClickOn(Shape shape)
         {
             typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Diagram,
                 new object[] { new MouseEventArgs(MouseButtons.Left, 2, (int)(shape.X + shape.Width / 2), (int)(shape.Y + shape.Height / 2), 0) });
@@ -72,7 +72,7 @@ namespace VVSVisualizerClient.Tests
             Assert.Equal(new[] { "ha(beh)", "fa(struct)" }, f.Listed);
 
             f.Select("fa(struct)");
-            Assert.Equal("fa(struct)", f.Shown);
+            Assert.Equal("fa(struct)", f.ShownArchitecture);
             Assert.Equal(new[] { "u1", "u2" }, f.Diagram.Shapes.OfType<VHDLEntity>().Select(e => e.InstanceName));
         }
 
@@ -83,14 +83,14 @@ namespace VVSVisualizerClient.Tests
             f.OpenVhdl(new[] { "data/fa_struct.vhd" }, "work");
             f.Select("fa(struct)");
 
-            f.DoubleClick(Instance(f, "u1"));
-            Assert.Equal("ha(beh)", f.Shown);
+            f.DoubleClickOn(Instance(f, "u1"));
+            Assert.Equal("ha(beh)", f.ShownArchitecture);
             Assert.Single(f.Diagram.Shapes.OfType<VHDLBehEntity>());
 
             f.Up();
-            Assert.Equal("fa(struct)", f.Shown);
+            Assert.Equal("fa(struct)", f.ShownArchitecture);
             f.Up();
-            Assert.Equal("fa(struct)", f.Shown);
+            Assert.Equal("fa(struct)", f.ShownArchitecture);
         }
 
         [Theory]
@@ -122,7 +122,7 @@ namespace VVSVisualizerClient.Tests
             f.OpenVhdl(new[] { "data/bad.vhd" }, "work");
             Assert.StartsWith("Could not parse file: data/bad.vhd", Assert.Single(f.Errors));
             Assert.Equal(new[] { "ha(beh)", "fa(struct)" }, f.Listed);
-            Assert.Equal("fa(struct)", f.Shown);
+            Assert.Equal("fa(struct)", f.ShownArchitecture);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace VVSVisualizerClient.Tests
             Assert.Equal(3, f.Diagram.Shapes.OfType<VerilogModule>().First().InnerShapesCollection.Count);
             Assert.NotEmpty(f.Diagram.Connections.OfType<VerilogConnection>());
 
-            f.DoubleClick(f.Diagram.Shapes.OfType<VerilogModule>().First());
+            f.DoubleClickOn(f.Diagram.Shapes.OfType<VerilogModule>().First());
             Assert.Empty(f.Diagram.Shapes.OfType<VerilogModule>());
             Assert.Equal(new[] { "a", "b", "y" }, f.Diagram.Shapes.OfType<VerilogPort>().Select(p => p.PortName));
 

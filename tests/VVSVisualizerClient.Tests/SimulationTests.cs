@@ -53,8 +53,8 @@ namespace VVSVisualizerClient.Tests
             Inputs(f, "1", "1", "0");
             Assert.Equal(new[] { "1", "1", "0", "1" }, new[] { Shown(f, "u1.a"), Shown(f, "u1.b"), Shown(f, "u1.s"), Shown(f, "u1.c") });
 
-            f.DoubleClick(f.Diagram.Shapes.OfType<VHDLEntity>().Single(e => e.InstanceName == "u1"));
-            Assert.Equal("ha(beh)", f.Shown);
+            f.DoubleClickOn(f.Diagram.Shapes.OfType<VHDLEntity>().Single(e => e.InstanceName == "u1"));
+            Assert.Equal("ha(beh)", f.ShownArchitecture);
             Assert.Equal(new[] { "1", "1", "0", "1" }, new[] { Shown(f, "a"), Shown(f, "b"), Shown(f, "s"), Shown(f, "c") });
         }
 
