@@ -50,6 +50,7 @@ namespace VVSVisualizerClient
         private ToolStripTextBox stopTime = new ToolStripTextBox();
         private Panel wavePanel = new Panel();
         private TrackBar timeCursor = new TrackBar();
+        private Label cursorTime = new Label();
         private ListBox waves = new ListBox();
         private ListBox changes = new ListBox();
 
@@ -124,6 +125,7 @@ namespace VVSVisualizerClient
             timeCursor.Dock = DockStyle.Top;
             timeCursor.TickStyle = TickStyle.None;
             timeCursor.ValueChanged += delegate { ShowWaves(); };
+            cursorTime.Dock = DockStyle.Top;
             waves.Dock = DockStyle.Fill;
             waves.SelectedIndexChanged += delegate { ShowChanges(); };
             changes.Dock = DockStyle.Bottom;
@@ -131,6 +133,7 @@ namespace VVSVisualizerClient
             wavePanel.Controls.Add(waves);
             wavePanel.Controls.Add(changes);
             wavePanel.Controls.Add(timeCursor);
+            wavePanel.Controls.Add(cursorTime);
 
             diagramPanel.Dock = DockStyle.Fill;
             Controls.Add(diagramPanel);
@@ -241,6 +244,8 @@ namespace VVSVisualizerClient
             designs = loaded;
             vnorenia.Clear();
             current = -1;
+            StopSimulation();
+            wavePanel.Visible = false;
             diagramPanel.Controls.Clear();
             architectureList.Items.Clear();
             foreach (Design d in designs)
@@ -291,6 +296,8 @@ namespace VVSVisualizerClient
             }
             moduleReader = reader;
             current = -1;
+            StopSimulation();
+            wavePanel.Visible = false;
             architectureList.ClearSelected();
             shownModules.Clear();
             shownModules.Push(reader.TopModuleName);
@@ -527,6 +534,7 @@ namespace VVSVisualizerClient
         private void ShowWaves()
         {
             ghdlSim.GetValues(timeCursor.Value);
+            cursorTime.Text = "t = " + timeCursor.Value + " fs";
             for (int i = 0; i < waves.Items.Count; i++)
                 waves.Items[i] = ghdlSim.Signals[i].signal + " = " + ghdlSim.Signals[i].hodnota;
             ShowChanges();
