@@ -143,11 +143,6 @@ namespace VVSVisualizerClient
             MainMenuStrip = menu;
         }
 
-        internal List<Design> Designs
-        {
-            get { return designs; }
-        }
-
         /// <summary>
         /// The design shown, or null.
         /// </summary>
