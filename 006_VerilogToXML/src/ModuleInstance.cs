@@ -372,7 +372,7 @@ namespace VerilogToXML
                     // named mapping
                     return ParseNamedMapping(tree, index);
                 }
-                else if (tree.GetChild(index).Type == IdentifierRef || tree.GetChild(index).Type == LeftBrace)
+                else if (tree.GetChild(index).Type == IdentifierRef || tree.GetChild(index).Type == Concat)
                 {
                     // implicit mapping
                     return ParseImplicitMapping(tree, index, order);
@@ -441,17 +441,19 @@ namespace VerilogToXML
                 return null;
             Net tmp;
             PortConnection pc;
-            // Nets are searched before ports, so a net that shares a port's name takes precedence.
+            // A net that shares a port's name is returned once the port branch has joined it to
+            // that port.
             foreach (Net n in Parent.NetList)
             {
-                if (n.Name == name)
+                if (n.Name == name && (n.Connections.Exists(c => c.Port is Port) || !Parent.PortList.Exists(p => p.GetName() == name)))
                     return n;
             }
             foreach (Port p in Parent.PortList)
             {
                 if (p.GetName() == name)
                 {
-                    tmp = new Net(Parent, NetType.wire, name);
+                    // A wire declared with the port's name is reused.
+                    tmp = Parent.NetList.Find(n => n.Name == name) ?? new Net(Parent, NetType.wire, name);
                     tmp.SetRange(p.GetDown(), p.GetUp());
                     pc = new PortConnection(tmp, p);
                     // The wire is built with the port's own bounds, so every bit matches.
@@ -461,7 +463,7 @@ namespace VerilogToXML
                         pc.NetBitList[i] = pc.PortBitList[i] = true;
                     }
                     tmp.Connections.Add(pc);
-                    Parent.NetList.Add(tmp);
+                    if (!Parent.NetList.Contains(tmp)) Parent.NetList.Add(tmp);
                     return tmp;
                 }
             }

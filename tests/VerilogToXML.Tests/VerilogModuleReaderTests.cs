@@ -73,6 +73,20 @@ namespace VerilogToXML.Tests
         }
 
         [Fact]
+        public void WireDeclaredWithAPortsNameStaysJoinedToThatPort()
+        {
+            XDocument x = Read("data/port_wire.v").GetModuleXml();
+            Assert.Equal(new[] { "z b1.o>.z", "m b0.o>b1.i", "a .a>b0.i" }, Connections(x));
+        }
+
+        [Fact]
+        public void PositionalConcatenationIsJoinedToItsPort()
+        {
+            XDocument x = Read("data/concat.v").GetModuleXml();
+            Assert.Equal(new[] { "p .p>u.a", "q .q>u.a", "r u.y(0)>.r(0)", "r u.y(1)>.r(1)" }, Connections(x));
+        }
+
+        [Fact]
         public void FilesOverThousandLinesAreRefused()
         {
             string path = Path.GetTempFileName();
