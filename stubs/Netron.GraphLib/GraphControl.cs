@@ -28,9 +28,9 @@ namespace Netron.GraphLib.UI
     /// <summary>
     /// Holds shapes, signals and connections in the order they are added, paints the connections
     /// and then the shapes by ZOrder, each child after its parent, shows a shape's Text as tooltip
-    /// and passes double-clicks on to the shape.
+    /// and passes double-clicks on to the shape. It scrolls when the diagram is larger than it.
     /// </summary>
-    public class GraphControl : Control, Interfaces.IGraphSite
+    public class GraphControl : ScrollableControl, Interfaces.IGraphSite
     {
         private ShapeCollection mShapes = new ShapeCollection();
         private List<Connection> mConnections = new List<Connection>();
@@ -42,6 +42,7 @@ namespace Netron.GraphLib.UI
         {
             BackColor = Color.White;
             DoubleBuffered = true;
+            AutoScroll = true;
         }
 
         public ShapeCollection Shapes
@@ -123,6 +124,7 @@ namespace Netron.GraphLib.UI
 
         private Shape ShapeAt(Point p)
         {
+            p.Offset(-AutoScrollPosition.X, -AutoScrollPosition.Y);
             List<Shape> order = PaintOrder();
             for (int i = order.Count - 1; i >= 0; i--)
             {
@@ -134,7 +136,12 @@ namespace Netron.GraphLib.UI
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            // The scrollable size follows the farthest shape edge or connection point, plus a margin.
+            List<PointF> ends = mShapes.Select(s => new PointF(s.Rectangle.Right, s.Rectangle.Bottom)).Concat(mConnections.SelectMany(c => c.GetConnectionPoints())).ToList();
+            Size size = new Size((int)ends.Select(p => p.X).DefaultIfEmpty().Max() + 20, (int)ends.Select(p => p.Y).DefaultIfEmpty().Max() + 20);
+            if (AutoScrollMinSize != size) AutoScrollMinSize = size;
             Graphics g = e.Graphics;
+            g.TranslateTransform(AutoScrollPosition.X, AutoScrollPosition.Y);
             foreach (Connection con in mConnections)
             {
                 g.DrawLines(Pens.Black, con.GetConnectionPoints());
