@@ -430,10 +430,10 @@ namespace VerilogToXML
         }
 
         /// <summary>
-        /// Finds the parent's net named name; if name is a parent port, a wire of the same width is
-        /// created with all its bits joined to that port; otherwise a new wire is created with the
-        /// port instance's width. Created nets are added to Parent.NetList, so later lookups reuse
-        /// them.
+        /// Finds the parent's net named name; if name is a parent port, a wire of the same width (the
+        /// one declared under that name, if any) gets all its bits joined to that port; otherwise a
+        /// new wire is created with the port instance's width. Created nets are added to
+        /// Parent.NetList, so later lookups reuse them.
         /// </summary>
         public Net FindNetInParent(string name, PortInstance pi)
         {
