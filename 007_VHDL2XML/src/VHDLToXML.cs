@@ -436,7 +436,7 @@ namespace VHDL2XML
 
                 string sVal = "";
                 if (tree.ChildCount == 3 && tree.GetChild(2).Type == VHDLLexer.SIGNAL_VALUE || tree.ChildCount == 4 && tree.GetChild(3).Type == VHDLLexer.SIGNAL_VALUE)
-                    sVal = GrammarTreeToString.ToMyString2(tree.GetChild(2));
+                    sVal = GrammarTreeToString.ToMyString2(tree.GetChild(tree.ChildCount - 1));
 
                 ITree sNames = tree.GetChild(0);
                 // A declaration with several names, such as "signal a, b : bit", yields one Signal
