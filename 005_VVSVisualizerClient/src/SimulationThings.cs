@@ -219,7 +219,7 @@ namespace VVSVisualizerClient
                                 // The delay is converted to nanoseconds. ns has no branch and
                                 // stays as written. For example "2 us" gives 2000, "3 ms" gives
                                 // 3000000 and "500 ps" gives 0.5.
-                                t = double.Parse(hodnota.Split(' ')[0]);
+                                t = double.Parse(hodnota.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture);
 
                                 if (hodnota.EndsWith("sec"))
                                     t = t * 1000000000;
@@ -241,10 +241,10 @@ namespace VVSVisualizerClient
                                 val2 = hodnota.Trim().Replace("'", "").Replace("\"", "");
                             }
 
-                            // Convert.ToInt32 rounds to the nearest integer, with halves going to
+                            // Convert.ToInt64 rounds to the nearest integer, with halves going to
                             // even. So 0.5 ns becomes 0 and 1.5 ns becomes 2, and fs delays
                             // usually become 0.
-                            val.AddAfter(Convert.ToInt32(t), meno, val2, "");
+                            val.AddAfter(Convert.ToInt64(t), meno, val2, "");
                         }
                     }
                 }

@@ -133,7 +133,7 @@ namespace VVSVisualizerClient
 
         //Simulacia sa vykonava v tejto funckii
         public bool istestbench = false;
-        public int time = -1;
+        public long time = -1;
 
         //Pre kazdy vstupny port v SimulationVal sa nastavi hodnota a vykonaj zmeny s hodnotami
         public void Prirad(string ae)
@@ -322,7 +322,7 @@ namespace VVSVisualizerClient
         }
 
         //Pridanie after ktore sa vykonaju v case time
-        public void AddAfter(int time,string name, string value,string condition)
+        public void AddAfter(long time,string name, string value,string condition)
         {
             Zmeny z = null;
             int index=-1;

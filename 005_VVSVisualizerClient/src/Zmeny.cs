@@ -10,18 +10,18 @@ namespace VVSVisualizerClient
         /// <summary>
         /// Time in nanoseconds. -1 is used for an untimed assignment and -2 for the initial value.
         /// </summary>
-        private int _cas = -1;
+        private long _cas = -1;
         /// <summary>
         /// The list is exposed directly, so callers may change it as well as Add.
         /// </summary>
         private List<Priradenie> _priradenia = new List<Priradenie>();
 
-        public Zmeny(int time)
+        public Zmeny(long time)
         {
             _cas = time;
         }
 
-        public int cas
+        public long cas
         {
             get
             {

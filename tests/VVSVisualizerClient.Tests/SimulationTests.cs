@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Netron.GraphLib;
 using VHDLShapesLibrary;
 using Xunit;
@@ -66,15 +68,34 @@ namespace VVSVisualizerClient.Tests
             f.Select("gates(rtl)");
             f.StartSimulation();
             string[] g = new string[3];
-            int[] times = new int[3];
+            long[] times = new long[3];
             for (int i = 0; i < 3; i++)
             {
                 f.NextTimeStep();
                 times[i] = f.Values.time;
                 g[i] = f.Values.GetVal("gates(rtl)", "g", -1).Trim();
             }
-            Assert.Equal(new[] { 0, 10, 20 }, times);
+            Assert.Equal(new long[] { 0, 10, 20 }, times);
             Assert.Equal(new[] { "0", "1", "0" }, g);
+        }
+
+        [Fact]
+        public void DelaysInSecondsMinutesAndFractionsGetTheirTimesUnderACommaLocale()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                TestForm f = TestForm.Create();
+                f.OpenVhdl(new[] { "data/long_delays.vhd" }, "work");
+                f.Select("slow(beh)");
+                f.StartSimulation();
+                Assert.Equal(new long[] { -2, 2, 3000000000, 120000000000 }, f.Values.Afters.Select(z => z.cas));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
