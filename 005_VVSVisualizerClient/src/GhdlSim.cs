@@ -144,8 +144,12 @@ namespace VVSVisualizerClient
             {
                 //nenajde sa  vcd 
                 signaly.Clear();
+                values.Clear();
                 return;
             }
+            // A dump loaded again replaces the signals and changes of the last one.
+            signaly.Clear();
+            values.Clear();
             // Carriage returns are dropped so CRLF and LF files split into the same lines.
             string s = tr.ReadToEnd().Replace("\r", "");
             riadky = s.Split('\n');

@@ -63,6 +63,10 @@ namespace VVSVisualizerClient.Tests
             Assert.Equal(new[] { "0 0", "10000000 1", "30000000 0" }, g.GetSignalValues("tb.a"));
             Assert.Equal(new[] { "0 0", "10000000 1", "30000000 0" }, g.GetSigValIn("tb.a", 15000000));
             Assert.Equal(new[] { "0 0", "20000000 1", "30000000 0" }, g.GetSigValIn("tb.y", 20000000));
+
+            g.LoadVCD();
+            Assert.Equal(6, g.Signals.Count);
+            Assert.Equal(new[] { "0 0", "10000000 1", "30000000 0" }, g.GetSignalValues("tb.a"));
         }
 
         [Fact]
