@@ -102,6 +102,8 @@ namespace VVSVisualizerClient
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                // Nothing started, so no exit event follows: the caller is told here.
+                throw;
             }
         }
         /// <summary>

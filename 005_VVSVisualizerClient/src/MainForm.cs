@@ -502,7 +502,14 @@ namespace VVSVisualizerClient
             ghdlSim = new GhdlSim(this);
             ghdlSim.ghdl = ghdlPath.Text;
             ghdlSim.proc_exit += delegate { BeginInvoke(new MethodInvoker(GhdlExited)); };
-            ghdlSim.Simulate(libraries.Select(l => l.Path).ToArray(), a.EntityName, a.ArchitectureName, a.ArchitectureLibraryName, stopTime.Text);
+            try
+            {
+                ghdlSim.Simulate(libraries.Select(l => l.Path).ToArray(), a.EntityName, a.ArchitectureName, a.ArchitectureLibraryName, stopTime.Text);
+            }
+            catch (Exception e)
+            {
+                ShowError(e.Message);
+            }
         }
 
         private void GhdlExited()

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -94,6 +95,13 @@ namespace VVSVisualizerClient.Tests
 
             f = Run("data/undeclared.vhd", "gate(beh)");
             Assert.Contains("\"c\"", Assert.Single(f.Errors));
+
+            f = TestForm.Create();
+            f.OpenVhdl(new[] { Path.GetFullPath("data/tb.vhd") }, "work");
+            f.Select("tb(test)");
+            ((ToolStripTextBox)typeof(MainForm).GetField("ghdlPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = @"/none/bin\ghdl.exe";
+            f.RunGhdl();
+            Assert.Single(f.Errors);
         }
     }
 }
