@@ -198,7 +198,7 @@ namespace VVSVisualizerClient
 
                 // Top-level vector inputs given as a full bit string are split into per-bit ports,
                 // and each bit is then substituted into other expressions.
-                if (d.index == -1 && d.vstupny && d.pincount > 1 && d.val.Trim() != "" && d.val.Trim().Length == d.pincount && (new System.Text.RegularExpressions.Regex("[^a-z]*").IsMatch(d.val)))
+                if (d.index == -1 && d.vstupny && d.pincount > 1 && d.val.Trim() != "" && d.val.Trim().Length == d.pincount && (new System.Text.RegularExpressions.Regex("^[^a-z]*$").IsMatch(d.val)))
                 {
                     for (int i = 0; i < d.pincount; i++)
                     {
