@@ -406,7 +406,8 @@ namespace VHDLShapesLibrary
         {
             /// <summary>
             /// Called by the formatter for every type named in the stream. The type is resolved
-            /// against the assembly named in the data, and all other names are refused.
+            /// in the assembly that holds Font, whatever assembly the data names, and all other
+            /// names are refused.
             /// </summary>
             public override Type BindToType(string assemblyName, string typeName)
             {
@@ -414,7 +415,7 @@ namespace VHDLShapesLibrary
                     || typeName == typeof(System.Drawing.FontStyle).FullName
                     || typeName == typeof(System.Drawing.GraphicsUnit).FullName)
                 {
-                    return Type.GetType(typeName + ", " + assemblyName);
+                    return typeof(System.Drawing.Font).Assembly.GetType(typeName);
                 }
                 throw new System.Runtime.Serialization.SerializationException("Unexpected type in font data: " + typeName);
             }
