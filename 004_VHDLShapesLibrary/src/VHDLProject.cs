@@ -126,32 +126,32 @@ namespace VHDLShapesLibrary
             // The navigator stays on Architecture for the rest of the load. Every attribute read
             // below steps back with MoveToParent so the next lookup starts from the element again.
             mPathNav.MoveToChild("Architecture", mXMLNamespace);
-            if (mPathNav.MoveToAttribute("ArchitectureName", mXMLNamespace))
+            if (mPathNav.MoveToAttribute("ArchitectureName", ""))
             {
                 ArchitectureName = mPathNav.Value.Trim();
                 mPathNav.MoveToParent();
             }
-            if (mPathNav.MoveToAttribute("ArchitectureLibraryName", mXMLNamespace))
+            if (mPathNav.MoveToAttribute("ArchitectureLibraryName", ""))
             {
                 ArchitectureLibraryName = mPathNav.Value.Trim();
                 mPathNav.MoveToParent();
             }
-            if (mPathNav.MoveToAttribute("ArchitecturePackageName", mXMLNamespace))
+            if (mPathNav.MoveToAttribute("ArchitecturePackageName", ""))
             {
                 ArchitecturePackageName = mPathNav.Value.Trim();
                 mPathNav.MoveToParent();
             }
-            if (mPathNav.MoveToAttribute("EntityName", mXMLNamespace))
+            if (mPathNav.MoveToAttribute("EntityName", ""))
             {
                 EntityName = mPathNav.Value.Trim();
                 mPathNav.MoveToParent();
             }
-            if (mPathNav.MoveToAttribute("EntityLibraryName", mXMLNamespace))
+            if (mPathNav.MoveToAttribute("EntityLibraryName", ""))
             {
                 EntityLibraryName = mPathNav.Value.Trim();
                 mPathNav.MoveToParent();
             }
-            if (mPathNav.MoveToAttribute("EntityPackageName", mXMLNamespace))
+            if (mPathNav.MoveToAttribute("EntityPackageName", ""))
             {
                 EntityPackageName = mPathNav.Value.Trim();
                 mPathNav.MoveToParent();
@@ -160,7 +160,7 @@ namespace VHDLShapesLibrary
             // IsStructure value gives the behavioural branch. Only a missing attribute keeps the
             // default of true.
             Boolean isStructure = true;
-            if (mPathNav.MoveToAttribute("IsStructure", mXMLNamespace))
+            if (mPathNav.MoveToAttribute("IsStructure", ""))
             {
                 Boolean.TryParse(mPathNav.Value, out isStructure);
                 mPathNav.MoveToParent();
@@ -440,7 +440,7 @@ namespace VHDLShapesLibrary
                         string itemname = "";
                         Type o = null;
 
-                        if (mPathNav.MoveToAttribute("type", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("type", ""))
                         {
                                 o = Type.GetType(mPathNav.Value);
                                 // Only concrete Shape subclasses are instantiated. Any other or
@@ -454,7 +454,7 @@ namespace VHDLShapesLibrary
                         }
                         if (o != null)
                         {
-                            if (mPathNav.MoveToAttribute("x", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("x", ""))
                             {
                                 // A value that fails to parse sets x to 0, not to a kept default.
                                 // The same holds for y, width and height, so width="abc" gives a
@@ -462,17 +462,17 @@ namespace VHDLShapesLibrary
                                 float.TryParse(mPathNav.Value, out x);
                                 mPathNav.MoveToParent();
                             }
-                            if (mPathNav.MoveToAttribute("y", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("y", ""))
                             {
                                 float.TryParse(mPathNav.Value, out y);
                                 mPathNav.MoveToParent();
                             }
-                            if (mPathNav.MoveToAttribute("width", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("width", ""))
                             {
                                 int.TryParse(mPathNav.Value, out w);
                                 mPathNav.MoveToParent();
                             }
-                            if (mPathNav.MoveToAttribute("height", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("height", ""))
                             {
                                 int.TryParse(mPathNav.Value, out h);
                                 mPathNav.MoveToParent();
@@ -482,7 +482,7 @@ namespace VHDLShapesLibrary
                                 itemtext = mPathNav.Value;
                                 mPathNav.MoveToParent();
                             }
-                            if (mPathNav.MoveToAttribute("name", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("name", ""))
                             {
                                 itemname = mPathNav.Value;
                                 mPathNav.MoveToParent();
@@ -504,7 +504,7 @@ namespace VHDLShapesLibrary
                             newshape.Name = itemname;
                             if (newshape is Netron.GraphLib.BasicShapes.TextLabel)
                             {
-                                if (mPathNav.MoveToAttribute("showpage", mXMLNamespace))
+                                if (mPathNav.MoveToAttribute("showpage", ""))
                                 {
                                     bool showpage = true;
                                     // A showpage value that cannot be parsed gives false, not the
@@ -513,7 +513,7 @@ namespace VHDLShapesLibrary
                                     ((Netron.GraphLib.BasicShapes.TextLabel)newshape).ShowPage = showpage;
                                     mPathNav.MoveToParent();
                                 }
-                                if (mPathNav.MoveToAttribute("pinlabel", mXMLNamespace))
+                                if (mPathNav.MoveToAttribute("pinlabel", ""))
                                 {
                                     bool showpage = false;
                                     Boolean.TryParse(mPathNav.Value, out showpage);
@@ -521,28 +521,28 @@ namespace VHDLShapesLibrary
                                     mPathNav.MoveToParent();
                                 }
                             }
-                            if (mPathNav.MoveToAttribute("canmove", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("canmove", ""))
                             {
                                 bool canmove = false;
                                 Boolean.TryParse(mPathNav.Value, out canmove);
                                 newshape.CanMove = canmove;
                                 mPathNav.MoveToParent();
                             }
-                            if (mPathNav.MoveToAttribute("isresizable", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("isresizable", ""))
                             {
                                 bool isresizable = false;
                                 Boolean.TryParse(mPathNav.Value, out isresizable);
                                 newshape.IsResizable = isresizable;
                                 mPathNav.MoveToParent();
                             }
-                            if (mPathNav.MoveToAttribute("issquare", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("issquare", ""))
                             {
                                 bool issquare = false;
                                 Boolean.TryParse(mPathNav.Value, out issquare);
                                 newshape.IsSquare = issquare;
                                 mPathNav.MoveToParent();
                             }
-                            if (mPathNav.MoveToAttribute("zorder", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("zorder", ""))
                             {
                                 int zorder = 600;
                                 // The 600 seed is overwritten by TryParse; an unparseable zorder
@@ -553,7 +553,7 @@ namespace VHDLShapesLibrary
                             }
                             int r = 0; int g = 0; int b = 0;
                             string[] arrayColor;
-                            if (mPathNav.MoveToAttribute("shapecolor", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("shapecolor", ""))
                             {
                                 // Colours are stored as "r,g,b" decimal parts, for example
                                 // "255,0,0". Fewer than three comma-separated parts makes the
@@ -568,7 +568,7 @@ namespace VHDLShapesLibrary
                                 mPathNav.MoveToParent();
                             }
 
-                            if (mPathNav.MoveToAttribute("textcolor", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("textcolor", ""))
                             {
                                 arrayColor = mPathNav.Value.Split(',');
                                 int.TryParse(arrayColor[0], out r);
@@ -822,7 +822,7 @@ namespace VHDLShapesLibrary
                     frmEnt = ""; frmPortName = ""; toEnt = ""; frmRangeName = ""; toRangeName = "";
                     toPortName = "";
                     connectionName = "";
-                    if (pxnav.MoveToAttribute("Name", mXMLNamespace))
+                    if (pxnav.MoveToAttribute("Name", ""))
                     {
                         connectionName = pxnav.Value.Trim();
                         pxnav.MoveToParent();
@@ -984,12 +984,12 @@ namespace VHDLShapesLibrary
                     if (pxnav.MoveToChild("EntityName", mXMLNamespace))
                     {
                         fEntity.EntityName = pxnav.Value.Trim();
-                        if (pxnav.MoveToAttribute("PackageName", mXMLNamespace))
+                        if (pxnav.MoveToAttribute("PackageName", ""))
                         {
                             fEntity.EntityPackageName = pxnav.Value.Trim();
                             pxnav.MoveToParent();
                         }
-                        if (pxnav.MoveToAttribute("LibraryName", mXMLNamespace))
+                        if (pxnav.MoveToAttribute("LibraryName", ""))
                         {
                             fEntity.EntityLibraryName = pxnav.Value.Trim();
                             pxnav.MoveToParent();
@@ -999,12 +999,12 @@ namespace VHDLShapesLibrary
                     if (pxnav.MoveToChild("ArchitectureName", mXMLNamespace))
                     {
                         fEntity.ArchitectureName = pxnav.Value.Trim();
-                        if (pxnav.MoveToAttribute("PackageName", mXMLNamespace))
+                        if (pxnav.MoveToAttribute("PackageName", ""))
                         {
                             fEntity.ArchitecturePackageName = pxnav.Value.Trim();
                             pxnav.MoveToParent();
                         }
-                        if (pxnav.MoveToAttribute("LibraryName", mXMLNamespace))
+                        if (pxnav.MoveToAttribute("LibraryName", ""))
                         {
                             fEntity.ArchitectureLibraryName = pxnav.Value.Trim();
                             pxnav.MoveToParent();

@@ -117,7 +117,7 @@ namespace VHDLShapesLibrary
             // Every later step assumes the navigator is on the Module element; each helper returns
             // it there by moving back to the parent.
             mPathNav.MoveToChild("Module", mXMLNamespace);
-            if (mPathNav.MoveToAttribute("ModuleName", mXMLNamespace))
+            if (mPathNav.MoveToAttribute("ModuleName", ""))
             {
                 ModuleName = mPathNav.Value.Trim();
                 mPathNav.MoveToParent();
@@ -157,7 +157,7 @@ namespace VHDLShapesLibrary
                         Type shapetype;
                         // A Graphic with no type, an unknown type name or a type that is not a
                         // Shape is skipped, and continue still evaluates the MoveToNext condition.
-                        if (mPathNav.MoveToAttribute("type", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("type", ""))
                         {
                             shapetype = Type.GetType(mPathNav.Value);
                             // On this path the navigator is still on the type attribute, so
@@ -169,22 +169,22 @@ namespace VHDLShapesLibrary
                         else continue;
 
                         //these are the standard attributes
-                        if (mPathNav.MoveToAttribute("x", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("x", ""))
                         {
                             float.TryParse(mPathNav.Value, out x);
                             mPathNav.MoveToParent();
                         }
-                        if (mPathNav.MoveToAttribute("y", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("y", ""))
                         {
                             float.TryParse(mPathNav.Value, out y);
                             mPathNav.MoveToParent();
                         }
-                        if (mPathNav.MoveToAttribute("width", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("width", ""))
                         {
                             int.TryParse(mPathNav.Value, out width);
                             mPathNav.MoveToParent();
                         }
-                        if (mPathNav.MoveToAttribute("height", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("height", ""))
                         {
                             int.TryParse(mPathNav.Value, out height);
                             mPathNav.MoveToParent();
@@ -196,7 +196,7 @@ namespace VHDLShapesLibrary
                             text = mPathNav.Value;
                             mPathNav.MoveToParent();
                         }
-                        if (mPathNav.MoveToAttribute("name", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("name", ""))
                         {
                             name = mPathNav.Value;
                             mPathNav.MoveToParent();
@@ -219,7 +219,7 @@ namespace VHDLShapesLibrary
                         //the textlabel specific stuff
                         if (s is TextLabel)
                         {
-                            if (mPathNav.MoveToAttribute("showpage", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("showpage", ""))
                             {
                                 bool showpage = true;
                                 // If TryParse fails it writes false, so the preset true is not
@@ -228,7 +228,7 @@ namespace VHDLShapesLibrary
                                 ((TextLabel)s).ShowPage = showpage;
                                 mPathNav.MoveToParent();
                             }
-                            if (mPathNav.MoveToAttribute("pinlabel", mXMLNamespace))
+                            if (mPathNav.MoveToAttribute("pinlabel", ""))
                             {
                                 bool pinlabel = false;
                                 bool.TryParse(mPathNav.Value, out pinlabel);
@@ -236,28 +236,28 @@ namespace VHDLShapesLibrary
                                 mPathNav.MoveToParent();
                             }
                         }
-                        if (mPathNav.MoveToAttribute("canmove", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("canmove", ""))
                         {
                             bool canmove = false;
                             bool.TryParse(mPathNav.Value, out canmove);
                             s.CanMove = canmove;
                             mPathNav.MoveToParent();
                         }
-                        if (mPathNav.MoveToAttribute("isresizable", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("isresizable", ""))
                         {
                             bool isresize = false;
                             bool.TryParse(mPathNav.Value, out isresize);
                             s.IsResizable = isresize;
                             mPathNav.MoveToParent();
                         }
-                        if (mPathNav.MoveToAttribute("issquare", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("issquare", ""))
                         {
                             bool issquare = false;
                             bool.TryParse(mPathNav.Value, out issquare);
                             s.IsSquare = issquare;
                             mPathNav.MoveToParent();
                         }
-                        if (mPathNav.MoveToAttribute("zorder", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("zorder", ""))
                         {
                             int zorder = 600;
                             int.TryParse(mPathNav.Value, out zorder);
@@ -271,7 +271,7 @@ namespace VHDLShapesLibrary
                         int b = 0;
                         // The colour is "r,g,b", for example "255,128,0"; it must have at least
                         // three parts or the indexing throws.
-                        if (mPathNav.MoveToAttribute("shapecolor", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("shapecolor", ""))
                         {
                             string[] col = mPathNav.Value.Split(new char[] { ',' });
                             int.TryParse(col[0], out r);
@@ -281,7 +281,7 @@ namespace VHDLShapesLibrary
                             mPathNav.MoveToParent();
                         }
 
-                        if (mPathNav.MoveToAttribute("textcolor", mXMLNamespace))
+                        if (mPathNav.MoveToAttribute("textcolor", ""))
                         {
                             string[] col = mPathNav.Value.Split(new char[] { ',' });
                             int.TryParse(col[0], out r);
@@ -553,7 +553,7 @@ namespace VHDLShapesLibrary
                          ConToRangeName      = "";
                          ConName = "";
 
-                         if (pxnav.MoveToAttribute("Name", mXMLNamespace))
+                         if (pxnav.MoveToAttribute("Name", ""))
                          {
                              ConName = pxnav.Value.Trim();
                              pxnav.MoveToParent();

@@ -1,8 +1,11 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Linq;
 using Netron.GraphLib;
+using Netron.GraphLib.BasicShapes;
 using Netron.GraphLib.UI;
 using VHDLShapesLibrary;
 using Xunit;
@@ -156,6 +159,30 @@ namespace VHDLShapesLibrary.Tests
             Assert.Equal(new[] { 300f, 650f }, gc.Shapes.OfType<VHDLEntity>().Select(e => e.X));
             Assert.Equal(6, gc.Connections.Count);
             Assert.Equal(3, gc.GetSignals().Count);
+        }
+
+        [Fact]
+        public void ArchitectureFileInANamespaceOpensWithItsNamesAndGraphics()
+        {
+            XElement root = XElement.Load("data/fa_struct_arch.xml");
+            var font = new MemoryStream();
+            new BinaryFormatter().Serialize(font, new Font(FontFamily.GenericSansSerif, 12, FontStyle.Italic));
+            root.Add(new XElement("Graphics", new XElement("Graphic", new XAttribute("type", typeof(TextLabel).AssemblyQualifiedName), new XAttribute("x", "30"),
+                new XElement("text", "note"), new XElement("font", string.Join(",", font.ToArray())))));
+            XNamespace ns = "urn:vhdl";
+            foreach (XElement e in root.DescendantsAndSelf()) e.Name = ns + e.Name.LocalName;
+            string path = Path.GetTempFileName();
+            root.Save(path);
+
+            var gc = new GraphControl();
+            var project = new VHDLProject(path, ns.NamespaceName, gc);
+            project.CreateDesign();
+            File.Delete(path);
+
+            Assert.Equal("work.fa(struct)", project.GetFullEntityName() + "(" + project.ArchitectureName + ")");
+            Assert.Equal("work.ha", gc.Shapes.OfType<VHDLEntity>().First().GetFullEntityName());
+            TextLabel label = gc.Shapes.OfType<TextLabel>().Single();
+            Assert.Equal("note 30 12 Italic", label.Text + " " + label.X + " " + label.Font.Size + " " + label.Font.Style);
         }
     }
 }
