@@ -64,6 +64,7 @@ namespace VHDLShapesLibrary
         {
             mXDoc = new XmlDocument();
             mPathNav = this.mXDoc.CreateNavigator();
+            mXMLNamespace = "";
             mgraphControl = pPaphControl;
         }
         /// <summary>
@@ -113,12 +114,12 @@ namespace VHDLShapesLibrary
 
 
         /// <summary>
-        /// Loading replaces the document contents. mPathNav was created from the same document
-        /// before the load.
+        /// Loading replaces the document contents, and mPathNav starts again at its root.
         /// </summary>
         public void OpenDesignXML(string path)
         {
             mXDoc.Load(path);
+            mPathNav = mXDoc.CreateNavigator();
         }
         public void CreateDesign()
 

@@ -44,12 +44,13 @@ namespace VHDLShapesLibrary
 
         /// <summary>
         /// With this constructor the document is empty and the navigator sits on an empty root, so
-        /// CreateDesign finds no Module; mXMLNamespace also stays null here.
+        /// CreateDesign finds no Module until OpenDesignXML loads one; the namespace is "".
         /// </summary>
         public VerilogProject(Netron.GraphLib.UI.GraphControl pPaphControl)
         {
             mXDoc = new XmlDocument();
             mPathNav = mXDoc.CreateNavigator();
+            mXMLNamespace = "";
 
             mgraphControl = pPaphControl;
         }
@@ -99,12 +100,12 @@ namespace VHDLShapesLibrary
 
 
         /// <summary>
-        /// Loading replaces the document content, but mPathNav was created from the same document
-        /// and must still be at the root when CreateDesign runs.
+        /// Loading replaces the document content, and mPathNav starts again at its root.
         /// </summary>
         public void OpenDesignXML(string path)
         {
             mXDoc.Load(path);
+            mPathNav = mXDoc.CreateNavigator();
            
         }
 
