@@ -161,10 +161,8 @@ namespace VHDLShapesLibrary
                         if (mPathNav.MoveToAttribute("type", ""))
                         {
                             shapetype = Type.GetType(mPathNav.Value);
-                            // On this path the navigator is still on the type attribute, so
-                            // MoveToNext fails and the remaining Graphic elements are not read.
-                            if (shapetype == null) continue;
                             mPathNav.MoveToParent();
+                            if (shapetype == null) continue;
                             if (!typeof(Shape).IsAssignableFrom(shapetype)) continue;
                         }
                         else continue;

@@ -186,6 +186,18 @@ namespace VHDLShapesLibrary.Tests
         }
 
         [Fact]
+        public void ModuleGraphicsAfterOneOfAnUnknownTypeAreRead()
+        {
+            XElement module = XElement.Load("data/sample.expected.xml");
+            module.Element("Graphics").Add(new XElement("Graphic", new XAttribute("type", "NoSuchShape")),
+                new XElement("Graphic", new XAttribute("type", typeof(TextLabel).AssemblyQualifiedName), new XElement("text", "note")));
+            var gc = new GraphControl();
+            new VerilogProject(module.ToString(), gc).CreateDesign();
+
+            Assert.Equal("note", gc.Shapes.OfType<TextLabel>().Single().Text);
+        }
+
+        [Fact]
         public void ProjectsMadeWithTheControlOnlyOpenOneFileAfterAnother()
         {
             // The second file of each is the first with one instance less.
