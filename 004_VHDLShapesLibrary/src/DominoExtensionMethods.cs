@@ -552,7 +552,7 @@ namespace VHDLShapesLibrary
             List<VHDLPort> list = new List<VHDLPort>();
             foreach (Shape sh in scol)
             {
-                if (sh is VHDLPort && !(((VHDLPort)sh).ParentShape is VHDLEntity)) list.Add((VHDLPort)sh);
+                if (sh is VHDLPort && !(((VHDLPort)sh).ParentShape is VHDLEntity) && !(((VHDLPort)sh).ParentShape is VHDLBehEntity)) list.Add((VHDLPort)sh);
             }
             foreach (VHDLPort port in list)
             {

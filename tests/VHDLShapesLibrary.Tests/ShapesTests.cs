@@ -229,5 +229,23 @@ namespace VHDLShapesLibrary.Tests
             Assert.Single(vhdl.graphControl.Shapes.OfType<VHDLEntity>());
             Assert.Equal(2, verilog.graphControl.Shapes.OfType<VerilogModule>().Count());
         }
+
+        [Fact]
+        public void LayoutKeepsConnectedPortsOnTheBehaviouralBlock()
+        {
+            var gc = new GraphControl();
+            new VHDLProject(VhdlArchitecture("data/fa_struct.vhd", "beh").ToString(), gc).CreateDesign();
+            VHDLBehEntity block = gc.Shapes.OfType<VHDLBehEntity>().Single();
+            var a = (VHDLPort)block.InnerShapesCollection[0];
+            var x = (VHDLPort)gc.AddShape(new VHDLPort("x", VHDLPortMode.IN, ShapeSinkerAnchoring.EAST));
+            var con = new VHDLConnection(gc, "", "x", "", "a");
+            gc.AddConnection(x.PortConnector, a.PortConnector, con);
+            x.Connections.Add(con); a.Connections.Add(con);
+            float below = a.Y - block.Y;
+
+            new DominoExtensionMethods().optimalize(gc);
+
+            Assert.Equal(below, a.Y - block.Y);
+        }
     }
 }
