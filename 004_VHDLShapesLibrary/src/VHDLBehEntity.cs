@@ -17,7 +17,7 @@ namespace VHDLShapesLibrary
         public override void Paint(Graphics  g)
         {
             base.Paint(g);
-            g.FillRectangle(new SolidBrush(Color.Gray), Rectangle.X, Rectangle.Y, Rectangle.Width, Rectangle.Height);
+            g.FillRectangle(Brushes.Gray, Rectangle.X, Rectangle.Y, Rectangle.Width, Rectangle.Height);
             g.DrawRectangle(Pen, Rectangle.X, Rectangle.Y, Rectangle.Width, Rectangle.Height);
 
             StringFormat  sf = new StringFormat();
@@ -27,6 +27,8 @@ namespace VHDLShapesLibrary
             // The text is centred horizontally at the box middle and raised by half a font size,
             // so with height 100 and size 10 it starts 45 below the top.
             g.DrawString("BEHAVIOUR", ft,TextBrush, Rectangle.X+Rectangle.Width/2, Rectangle.Y + (Rectangle.Height - this.Font.Size) / 2,sf);
+            ft.Dispose();
+            sf.Dispose();
 
 
         }

@@ -94,7 +94,7 @@ namespace VHDLShapesLibrary
         {
             base.Paint(g);
             //Entity box
-            g.FillRectangle(new SolidBrush(Color.LightGray), Rectangle.X, Rectangle.Y, Rectangle.Width, Rectangle.Height);
+            g.FillRectangle(Brushes.LightGray, Rectangle.X, Rectangle.Y, Rectangle.Width, Rectangle.Height);
             g.DrawRectangle(Pen, Rectangle.X, Rectangle.Y, Rectangle.Width, Rectangle.Height);
             //Name alignment and font
             StringFormat sf = new StringFormat();
@@ -105,6 +105,8 @@ namespace VHDLShapesLibrary
             // The instance name is drawn from the vertical middle of the box, and the entity name
             // 3 units below the top edge.
             g.DrawString(InstanceName, f, TextBrush, Rectangle.X + Rectangle.Width / 2, Rectangle.Y + Rectangle.Height / 2, sf);
+            f.Dispose();
+            sf.Dispose();
         }
 
         public override MenuItem[] ShapeMenu()

@@ -323,6 +323,7 @@ namespace VHDLShapesLibrary
 					{
 						g.DrawEllipse(clkBrush = new Pen(Color.FromArgb(240, 10, 10)), 
 							new RectangleF(Rectangle.X, Rectangle.Y, (float)(Rectangle.Width / 2.0), Rectangle.Height));
+						clkBrush.Dispose();
 					}
 					else
 					{
@@ -330,6 +331,7 @@ namespace VHDLShapesLibrary
 						{
 							g.DrawEllipse(clkBrush = new Pen(Color.FromArgb(240, 10, 10)),
 								new RectangleF(Rectangle.X + (float)(Rectangle.Width / 2.0), Rectangle.Y, (float)(Rectangle.Width / 2.0), Rectangle.Height));
+							clkBrush.Dispose();
 						}
 						else
 						{
@@ -359,6 +361,8 @@ namespace VHDLShapesLibrary
 				p.AddPolygon(Points);
 				g.FillPath(sBrush,p);
 			}
+			p.Dispose();
+			sBrush.Dispose();
 
 			//port name label
 
@@ -383,6 +387,7 @@ namespace VHDLShapesLibrary
 					DRectangle = RectangleF.Union(Rectangle, new RectangleF(Rectangle.X - 3 - labelSize.Width, Rectangle.Y, labelSize.Width, labelSize.Height));
 				}
 			}
+			formatter.Dispose();
 
 			//-----------------------VHDLPort.cs - visualization connected pins to branch.
 			if(  ((Pins!="") && (Pins!= "0") && (Pins != "1") && !IsSimulation))
@@ -394,14 +399,15 @@ namespace VHDLShapesLibrary
 				{				
 					xy = Location;
 					g.DrawLine(Pen, xy.X - 5, xy.Y, xy.X - 10, xy.Y + 10);
-					g.DrawString(Pins, 		labelfont,  new SolidBrush(Color.Black), xy.X - 13, xy.Y - 5);
+					g.DrawString(Pins, 		labelfont,  Brushes.Black, xy.X - 13, xy.Y - 5);
 				}
 				else
 				{
 					xy = new PointF(Location.X + Width, Location.Y);
 					g.DrawLine(Pen, xy.X + 10, xy.Y, xy.X + 5, xy.Y + 10);
-					g.DrawString(Pins, 		labelfont,  new SolidBrush(Color.Black), xy.X + 2, xy.Y - 5);
+					g.DrawString(Pins, 		labelfont,  Brushes.Black, xy.X + 2, xy.Y - 5);
 				}
+				labelfont.Dispose();
 			}
 
 			//-----------------------VHDLPort.cs - visualization of port's values.
@@ -458,6 +464,8 @@ namespace VHDLShapesLibrary
 							g.DrawString(now_value, labelfont, sBrush2, xy.X + 2, xy.Y + (float)((Height / 2.0) - labelSize.Height));
 					}
 				}
+				labelfont.Dispose();
+				sBrush2.Dispose();
 
 			}
 		}

@@ -128,6 +128,8 @@ namespace VHDLShapesLibrary
             // at half height.
             g.DrawString(this.ModuleName, f, this.TextBrush,this.Rectangle.X+this.Rectangle.Width/2,this.Rectangle.Y+3,format);
             g.DrawString(this.InstanceName, f, this.TextBrush, this.Rectangle.X + this.Rectangle.Width / 2, this.Rectangle.Y + this.Rectangle.Height/2, format);
+            f.Dispose();
+            format.Dispose();
         
         }
 

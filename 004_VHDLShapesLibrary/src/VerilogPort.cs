@@ -367,6 +367,7 @@ namespace VHDLShapesLibrary
                 g.FillPath(mBrush, path);
                 g.DrawPath(mPen, path);
             }
+            path.Dispose();
 
             // The name goes on the inner side of the port. On the left it starts 3 px to the
             // right, and on the right it is right-aligned 3 px to the left. Top and bottom ports
@@ -386,6 +387,7 @@ namespace VHDLShapesLibrary
                 g.DrawString(PortName, this.Font, this.TextBrush, (this.Rectangle.X - 3), (float)(this.Rectangle.Y + (this.Rectangle.Height / 2.0)), format);
 
             }
+            format.Dispose();
             // "0" and "1" are treated like empty here, so no pin label is drawn for them.
             if (Pins != "" && Pins != "0" && Pins != "1")
             {
@@ -397,14 +399,15 @@ namespace VHDLShapesLibrary
                     // On the left side a short slash and the number go just outside the left edge.
                     // Every other anchor uses the right-edge placement below.
                     g.DrawLine(this.Pen, p.X - 5, p.Y, p.X - 10, p.Y + 10);
-                    g.DrawString(Pins, f, new SolidBrush(System.Drawing.Color.Black), p.X - 13, p.Y - 5);
+                    g.DrawString(Pins, f, Brushes.Black, p.X - 13, p.Y - 5);
                 }
                 else
                 {
                     PointF p = new PointF(this.Location.X + this.Width, this.Location.Y);
                     g.DrawLine(this.Pen, p.X + 10, p.Y, p.X + 5, p.Y + 10);
-                    g.DrawString(Pins, f, new SolidBrush(System.Drawing.Color.Black), p.X + 2, p.Y - 5);
+                    g.DrawString(Pins, f, Brushes.Black, p.X + 2, p.Y - 5);
                 }
+                f.Dispose();
 
 
 
