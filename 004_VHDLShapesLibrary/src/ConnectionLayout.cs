@@ -18,7 +18,7 @@ namespace VHDLShapesLibrary
         enum smer { right, left, top, bottom };
         /// <summary>
         /// Moves are StepSize / 2, so 20 gives 10-unit moves. The debug entry point sets this
-        /// static to 10, which changes every later route on every instance.
+        /// static to 10 for its own route and then sets it back.
         /// </summary>
         static float StepSize = 20.0F;
         /// <summary>
@@ -403,11 +403,14 @@ namespace VHDLShapesLibrary
                 frompoint = lp[1];
                 topoint = lp[2];
             }
+            float stepSize = StepSize;
             StepSize = 10;
-            if (!(DCreateConnectionPathRecurz(con, graphcontrol, frompoint, topoint, 0, smer.right) || 
+            bool found = DCreateConnectionPathRecurz(con, graphcontrol, frompoint, topoint, 0, smer.right) || 
                   DCreateConnectionPathRecurz(con, graphcontrol, frompoint, topoint, 0, smer.left) || 
                   DCreateConnectionPathRecurz(con, graphcontrol, frompoint, topoint, 0, smer.top) ||
-                  DCreateConnectionPathRecurz(con, graphcontrol, frompoint, topoint, 0, smer.bottom)))
+                  DCreateConnectionPathRecurz(con, graphcontrol, frompoint, topoint, 0, smer.bottom);
+            StepSize = stepSize;
+            if (!found)
             {
                 Console.WriteLine("false");
                    return false; 
