@@ -83,10 +83,9 @@ namespace VHDLShapesLibrary
                             // StepSize 20, the ends may differ by at most 5 in Y.
                             if (Math.Abs(pl[i].Y - pl[i + 1].Y) <= StepSize / 4)
                             {
-                                // The band here is StepSize tall but starts only StepSize / 4
-                                // above the mid Y. For StepSize 20 it covers mid-5 to mid+15, so
-                                // it is not centred like the vertical case.
-                                RectangleF rc = new RectangleF(Math.Min(pl[i].X, pl[i + 1].X), Math.Abs((pl[i].Y + pl[i + 1].Y) / 2-StepSize/4 ), Math.Abs(pl[i].X - pl[i + 1].X), StepSize);
+                                // The band is StepSize / 2 tall, centred on the segment's mid Y
+                                // (mid - 5 to mid + 5 for StepSize 20), like the vertical case.
+                                RectangleF rc = new RectangleF(Math.Min(pl[i].X, pl[i + 1].X), Math.Abs((pl[i].Y + pl[i + 1].Y) / 2-StepSize/4 ), Math.Abs(pl[i].X - pl[i + 1].X), StepSize / 2);
                                 if (rc.IntersectsWith(r))
                                     return true;
                             }
