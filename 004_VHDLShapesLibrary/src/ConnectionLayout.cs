@@ -22,8 +22,7 @@ namespace VHDLShapesLibrary
         /// </summary>
         static float StepSize = 20.0F;
         /// <summary>
-        /// Set to true once a route reaches its target. Nothing here sets it back to false, so
-        /// after one success it stays true for later calls.
+        /// Set to true once a route reaches its target; each new route starts it at false.
         /// </summary>
         public Boolean FoundPath
         {
@@ -102,6 +101,7 @@ namespace VHDLShapesLibrary
         /// </summary>
         public void CreateConnectionPath(Connection con, GraphControl graphcontrol)
         {
+            FoundPath = false;
             List<PointF> lp = con.GetIntersectionPoints();
 
             foreach (PointF p in lp)
@@ -388,6 +388,7 @@ namespace VHDLShapesLibrary
         public Boolean DCreateConnectionPath(Connection con, GraphControl graphcontrol)
         {
             PointF frompoint = PointF.Empty, topoint = PointF.Empty;
+            FoundPath = false;
             List<PointF> lp = con.GetIntersectionPoints();
 
             foreach (PointF p in lp)
