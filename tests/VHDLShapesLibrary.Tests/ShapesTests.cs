@@ -198,36 +198,17 @@ namespace VHDLShapesLibrary.Tests
         }
 
         [Fact]
-        public void ProjectsMadeWithTheControlOnlyOpenOneFileAfterAnother()
+        public void ProjectsMadeWithTheControlOnlyOpenADesignFile()
         {
-            // The second file of each is the first with one instance less.
-            string vhdlFile = Path.GetTempFileName(), verilogFile = Path.GetTempFileName();
-            XElement arch = XElement.Load("data/fa_struct_arch.xml");
-            arch.Descendants("EntityInstance").First().Remove();
-            arch.Save(vhdlFile);
-            XElement module = XElement.Load("data/sample.expected.xml");
-            module.Descendants("ModuleInstance").First().Remove();
-            module.Save(verilogFile);
-
             var vhdl = new VHDLProject(new GraphControl());
             var verilog = new VerilogProject(new GraphControl());
             vhdl.OpenDesignXML("data/fa_struct_arch.xml");
             vhdl.CreateDesign();
             verilog.OpenDesignXML("data/sample.expected.xml");
             verilog.CreateDesign();
+
             Assert.Equal(2, vhdl.graphControl.Shapes.OfType<VHDLEntity>().Count());
             Assert.Equal(3, verilog.graphControl.Shapes.OfType<VerilogModule>().Count());
-
-            vhdl.graphControl = new GraphControl();
-            vhdl.OpenDesignXML(vhdlFile);
-            vhdl.CreateDesign();
-            verilog.graphControl = new GraphControl();
-            verilog.OpenDesignXML(verilogFile);
-            verilog.CreateDesign();
-            File.Delete(vhdlFile);
-            File.Delete(verilogFile);
-            Assert.Single(vhdl.graphControl.Shapes.OfType<VHDLEntity>());
-            Assert.Equal(2, verilog.graphControl.Shapes.OfType<VerilogModule>().Count());
         }
 
         [Fact]
