@@ -167,11 +167,11 @@ namespace VerilogToXML
                    tempPC.NetBitList.Capacity >= Convert.ToInt32(tree.GetChild(index + 7).Text) - Convert.ToInt32(tree.GetChild(index + 5).Text))
                 {
                     // mapping subvector in vector                     
-                    for (i = 0; i < Math.Abs(Convert.ToInt32(tree.GetChild(index + 7).Text) - Convert.ToInt32(tree.GetChild(index + 5).Text)); i++)
+                    for (i = 0; i <= Math.Abs(Convert.ToInt32(tree.GetChild(index + 7).Text) - Convert.ToInt32(tree.GetChild(index + 5).Text)); i++)
                     {
-                        // Sets bits from 0 upward on both sides, whatever the selected bounds are;
-                        // for [4:7] the loop runs |7-4| = 3 times, bits 0 to 2.
-                        tempPC.NetBitList[i] = true;
+                        // The selected net bits, from the lower bound up, go to port bits from 0;
+                        // for [4:7] the loop runs 4 times, net bits 4 to 7 on port bits 0 to 3.
+                        tempPC.NetBitList[Math.Min(Convert.ToInt32(tree.GetChild(index + 5).Text), Convert.ToInt32(tree.GetChild(index + 7).Text)) + i] = true;
                         tempPC.PortBitList[i] = true;
                     }
                     net.Connections.Add(tempPC);
@@ -319,9 +319,9 @@ namespace VerilogToXML
                    tempPC.NetBitList.Capacity >= Convert.ToInt32(tree.GetChild(index + 4).Text) - Convert.ToInt32(tree.GetChild(index + 2).Text))
                 {
                     // mapping subvector in vector                     
-                    for (i = 0; i < Math.Abs(Convert.ToInt32(tree.GetChild(index + 4).Text) - Convert.ToInt32(tree.GetChild(index + 2).Text)); i++)
+                    for (i = 0; i <= Math.Abs(Convert.ToInt32(tree.GetChild(index + 4).Text) - Convert.ToInt32(tree.GetChild(index + 2).Text)); i++)
                     {
-                        tempPC.NetBitList[i] = true;
+                        tempPC.NetBitList[Math.Min(Convert.ToInt32(tree.GetChild(index + 2).Text), Convert.ToInt32(tree.GetChild(index + 4).Text)) + i] = true;
                         tempPC.PortBitList[i] = true;
                     }
                     net.Connections.Add(tempPC);

@@ -87,6 +87,13 @@ namespace VerilogToXML.Tests
         }
 
         [Fact]
+        public void PartSelectJoinsTheSelectedBitsOfTheBus()
+        {
+            XDocument x = Read("data/part_select.v").GetModuleXml();
+            Assert.Equal(new[] { "v .v(0)>u2.a(0)", "v .v(1)>u2.a(1)", "v .v(2)>u1.a(2)", "v .v(3)>u1.a(3)", "y u1.y>.y", "z u2.y>.z" }, Connections(x));
+        }
+
+        [Fact]
         public void FilesOverThousandLinesAreRefused()
         {
             string path = Path.GetTempFileName();
