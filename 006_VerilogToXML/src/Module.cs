@@ -349,7 +349,8 @@ namespace VerilogToXML
                         index += 1;
                         do
                             index = index + 1;
-                        while ((IsInNetList(tree.GetChild(index).Text))
+                        while ((tree.GetChild(index).Type == verilogLexer.IDENT)
+                            || (tree.GetChild(index).Type == verilogLexer.SIMPLEIDENTIFIER)
                             || (tree.GetChild(index).Type == verilogLexer.XOR)
                             || (tree.GetChild(index).Type == verilogLexer.OR)
                             || (tree.GetChild(index).Type == verilogLexer.AND)

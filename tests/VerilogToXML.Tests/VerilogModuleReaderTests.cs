@@ -94,6 +94,13 @@ namespace VerilogToXML.Tests
         }
 
         [Fact]
+        public void NetsListedAfterAnInitialisedNetAreDeclared()
+        {
+            XDocument x = Read("data/net_init.v").GetModuleXml();
+            Assert.Equal(new[] { "m u0.o(0)>u2.a(0)", "m u1.o(1)>u2.a(1)", "a .a>u0.i", "b .b>u1.i", "y u2.y>.y" }, Connections(x));
+        }
+
+        [Fact]
         public void FilesOverThousandLinesAreRefused()
         {
             string path = Path.GetTempFileName();
