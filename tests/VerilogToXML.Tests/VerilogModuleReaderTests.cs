@@ -109,6 +109,8 @@ namespace VerilogToXML.Tests
             reader.AddFile("data/sample.v");
             Assert.Equal("Error: Max length of file limit reached!", Assert.Throws<Exception>(() => reader.AddFile(path)).Message);
             File.Delete(path);
+            // The refused file's lines are not counted, so a small file still fits.
+            reader.AddFile("data/concat.v");
         }
 
         [Fact]

@@ -33,12 +33,12 @@ namespace AntlrVerilogParser
                 if (_filenames[i] == file)
                     return;
             }
-            // The running total is raised before the limit check, so a rejected file still leaves
-            // its lines counted and later adds fail sooner.
-            _lines += CountLines(file);
-            if (_lines > 1000) {
+            // A rejected file leaves the running total as it was.
+            int lines = CountLines(file);
+            if (_lines + lines > 1000) {
                 throw new System.Exception("Error: Max length of file limit reached!");
             }
+            _lines += lines;
             // Inserting at Count appends, keeping files in the order they were added, which fixes
             // the order of the combined text.
             _filenames.Insert(_filenames.Count, file);
