@@ -147,7 +147,7 @@ namespace VerilogToXML
                 if (tree.GetChild(index + 4).Type == RangeSymbol &&
                     tree.GetChild(index + 5).Type == Identifier &&
                     tree.GetChild(index + 6).Type == EndRangeSymbol
-                    && Convert.ToInt32(tree.GetChild(index + 5).Text) <= tempPC.NetBitList.Capacity)
+                    && Convert.ToInt32(tree.GetChild(index + 5).Text) < tempPC.NetBitList.Capacity)
                 {
                     // mapping single vector bit
                     tempPC.NetBitList[Convert.ToInt32(tree.GetChild(index + 5).Text)] = true;
@@ -194,6 +194,10 @@ namespace VerilogToXML
         int ParseMappingBitInVector(CommonTree tree, int index, PortInstance portinstance, int order)
         {
             Net net = FindNetInParent(tree.GetChild(index).Text, portinstance);
+            if (portinstance == null || net == null)
+            {
+                throw new Exception("---- ParseMappingBitInVector in ModuleInstance parsing - Syntax Error! - no port or net ----");
+            }
             PortConnection temppc = new PortConnection(net, portinstance);
             // Rejects a concatenation with more elements than the port has bits.
             if (order >= portinstance.GetRange())
