@@ -309,10 +309,10 @@ namespace VerilogToXML
                 index += 5;
             }
 
-            // The inner check tests the same child for LPAREN after it already matched DELAY, so
-            // only the else branch can run: the single DELAY child is skipped.
+            // A DELAY child followed by a parenthesised group is skipped past its closing
+            // parenthesis; otherwise only the single DELAY child is skipped.
             if (tree.GetChild(index).Type == verilogLexer.DELAY)
-                if (tree.GetChild(index).Type == verilogLexer.LPAREN)
+                if (tree.GetChild(index + 1).Type == verilogLexer.LPAREN)
                     while (tree.GetChild(index++).Type != verilogLexer.RPAREN) ;
                 else
                     index++;
