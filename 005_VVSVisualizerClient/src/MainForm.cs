@@ -499,6 +499,8 @@ namespace VVSVisualizerClient
             if (current < 0)
                 return;
             ArchitectureDeclaration a = designs[current].Architecture;
+            // The waves shown belong to the last run's GhdlSim, which this run replaces.
+            wavePanel.Visible = false;
             ghdlSim = new GhdlSim(this);
             ghdlSim.ghdl = ghdlPath.Text;
             ghdlSim.proc_exit += delegate { BeginInvoke(new MethodInvoker(GhdlExited)); };

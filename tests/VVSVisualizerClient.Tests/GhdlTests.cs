@@ -96,12 +96,12 @@ namespace VVSVisualizerClient.Tests
             f = Run("data/undeclared.vhd", "gate(beh)");
             Assert.Contains("\"c\"", Assert.Single(f.Errors));
 
-            f = TestForm.Create();
-            f.OpenVhdl(new[] { Path.GetFullPath("data/tb.vhd") }, "work");
-            f.Select("tb(test)");
+            f = Run("data/tb.vhd", "tb(test)");
+            f.Show();
             ((ToolStripTextBox)typeof(MainForm).GetField("ghdlPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = @"/none/bin\ghdl.exe";
             f.RunGhdl();
             Assert.Single(f.Errors);
+            Assert.False(((Control)typeof(MainForm).GetField("wavePanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Visible);
         }
     }
 }
