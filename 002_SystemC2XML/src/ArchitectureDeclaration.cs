@@ -876,6 +876,10 @@ namespace SystemC2XML
                     break;
                 }
             }
+            // The ports of the instance are those of its entity, so an entity missing from the
+            // design is an error, as a missing port is.
+            if (instance.EntityInstance == null)
+                throw new Exception("The entity \"" + instance.EntityFullName + "\" of the instance \"" + instance.InstanceName + "\" was not found");
 
             // With no explicit architecture, the first architecture of the matching entity in
             // design order is bound, and its name is copied onto the instance. With an explicit

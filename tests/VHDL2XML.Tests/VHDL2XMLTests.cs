@@ -121,6 +121,15 @@ namespace VHDL2XML.Tests
         }
 
         [Fact]
+        public void InstanceOfAnEntityNotInTheDesignIsReported()
+        {
+            VHDLToXML v = new VHDLToXML();
+            v.AddDesignItem("fa_struct.vhd", "work", File.ReadAllText("data/fa_struct.vhd").Replace("work.ha(beh)", "work.hb(beh)"));
+            Exception e = Assert.Throws<Exception>(() => v.Parse());
+            Assert.Equal("The entity \"work.hb\" of the instance \"u1\" was not found", e.Message);
+        }
+
+        [Fact]
         public void BehaviouralDesignWithPackageWaveformsAndProcess()
         {
             VHDLToXML v = Load("gates_beh.vhd");
