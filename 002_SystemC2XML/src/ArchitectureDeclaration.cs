@@ -289,9 +289,9 @@ namespace SystemC2XML
                                         int pin = -1;
                                         // The formal's range text is taken as a single pin number
                                         // once the parentheses are removed; any other text, such
-                                        // as a slice, makes Int32.Parse throw. Without a range the
-                                        // pin stays -1, meaning the whole port.
-                                        if (RangeName != "") pin = Int32.Parse(RangeName.Replace("(", "").Replace(")", ""));
+                                        // as a slice, and no range at all leave the pin at -1,
+                                        // meaning the whole port.
+                                        if (RangeName != "" && !Int32.TryParse(RangeName.Replace("(", "").Replace(")", ""), out pin)) pin = -1;
                                         // For an input port the assignment key is "instance.port",
                                         // e.g. "u1.a" with pin 2 for "a(2) => x(1)". The value is
                                         // the actual expression wrapped in single spaces so that
@@ -301,7 +301,7 @@ namespace SystemC2XML
                                     else
                                     {
                                         int pin = -1;
-                                        if (tmprng != "") pin = Int32.Parse(tmprng.Replace("(", "").Replace(")", ""));
+                                        if (tmprng != "" && !Int32.TryParse(tmprng.Replace("(", "").Replace(")", ""), out pin)) pin = -1;
                                         // For an output or other non-input port the direction is
                                         // swapped: the outer actual is the key and "instance.port"
                                         // is the value, since the instance drives the outer name.
@@ -405,7 +405,7 @@ namespace SystemC2XML
                             int pxxa = -1;
                             if (p.Direction != portDirection.IN)
                             {
-                                if (tmprng != "") pxxa = Int32.Parse(tmprng.Replace("(", "").Replace(")", ""));
+                                if (tmprng != "" && !Int32.TryParse(tmprng.Replace("(", "").Replace(")", ""), out pxxa)) pxxa = -1;
                                 portvalues.Add(tmpstr, pxxa, " " + Instances[a].InstanceName + "." + p.Name + " ");
                                     String repl = "";
             if(Instances[a].ArchitectureInstance != null) repl = Instances[a].ArchitectureInstance.opv.GetValueOf(p.Name, -1);
@@ -610,7 +610,7 @@ namespace SystemC2XML
             tmpstr2 = portmap.GetChild(2).ToMyString();
             tmprng2 = SystemCToXML.ExtractRangeName(ref tmpstr2);
             int xx = -1;
-            if (tmprng1 != "") xx = Int32.Parse(tmprng1.Replace("(", "").Replace(")", ""));
+            if (tmprng1 != "" && !Int32.TryParse(tmprng1.Replace("(", "").Replace(")", ""), out xx)) xx = -1;
             // The raw expression is stored as the target's value before the target is resolved, so
             // the assignment is kept even when the target is neither a signal nor a port.
             portvalues.Add(tmpstr1, xx, " "+portmap.GetChild(2).ToMyString2());
@@ -654,8 +654,8 @@ namespace SystemC2XML
                         else c1.Port.setBValue(portmap.GetChild(2).ToMyString2(), 0);
                         }
                                         else {
-                            if(IsStructure) c1.Port.setValue(portmap.GetChild(2).ToMyString2(), Int32.Parse(tmprng1.Replace("(", "").Replace(")", "")));
-                            else c1.Port.setBValue(portmap.GetChild(2).ToMyString2(), Int32.Parse(tmprng1.Replace("(", "").Replace(")", "")));
+                            if(IsStructure) c1.Port.setValue(portmap.GetChild(2).ToMyString2(), xx);
+                            else c1.Port.setBValue(portmap.GetChild(2).ToMyString2(), xx);
                         }
                                         break;
                                     }
@@ -670,8 +670,8 @@ namespace SystemC2XML
                                 c1.RangeName = tmprng1;
 
                         if (tmprng1 != "") {
-                            if(IsStructure) c1.Port.setValue(portmap.GetChild(2).ToMyString2(), Int32.Parse(tmprng1.Replace("(", "").Replace(")", "")));
-                            else c1.Port.setBValue(portmap.GetChild(2).ToMyString2(), Int32.Parse(tmprng1.Replace("(", "").Replace(")", "")));
+                            if(IsStructure) c1.Port.setValue(portmap.GetChild(2).ToMyString2(), xx);
+                            else c1.Port.setBValue(portmap.GetChild(2).ToMyString2(), xx);
                         }
                             }
                     }

@@ -129,6 +129,21 @@ namespace VHDL2XML.Tests
             Assert.Equal("The entity \"work.hb\" of the instance \"u1\" was not found", e.Message);
         }
 
+        // Slices on the formal and on the actual of a port map and as the target of an assignment.
+        [Fact]
+        public void SlicesAreConnected()
+        {
+            VHDLToXML v = new VHDLToXML();
+            v.AddDesignItem("slices.vhd", "work",
+                "entity pass2 is port (d : in bit_vector(1 downto 0); q : out bit_vector(1 downto 0)); end entity pass2;\n"
+                + "architecture beh of pass2 is begin q <= d; end architecture beh;\n"
+                + "entity top is port (a : in bit_vector(3 downto 0); y : out bit_vector(3 downto 0)); end entity top;\n"
+                + "architecture struct of top is\n  component pass2 port (d : in bit_vector(1 downto 0); q : out bit_vector(1 downto 0)); end component;\nbegin\n"
+                + "  u1 : pass2 port map (d(1 downto 0) => a(3 downto 2), q => y(3 downto 2));\n  y(1 downto 0) <= a(1 downto 0);\nend architecture struct;\n");
+
+            Assert.Equal(new[] { " .a(3downto2)>u1.d(1downto0)", " u1.q>.y(3downto2)", " .a(1downto0)>.y(1downto0)" }, Connections(Arch(Xml(v), "top")));
+        }
+
         [Fact]
         public void BehaviouralDesignWithPackageWaveformsAndProcess()
         {
