@@ -947,7 +947,8 @@ namespace SystemC2XML
         /// This replaces every whole-token occurrence of " s1 " with s2 in entries that are not
         /// output-side, then recurses on each changed entry so that its new value spreads further.
         /// Note that s2 is inserted without the surrounding spaces of the match. An empty s2 is
-        /// ignored. Values that refer to each other in a cycle would recurse without end.
+        /// ignored, and so is an s2 that holds " s1 " itself, as in the feedback "q <= not q":
+        /// putting it in would keep the name and recurse without end.
         /// </summary>
         public void Zmen(String s1, String s2)
         {
@@ -956,7 +957,7 @@ namespace SystemC2XML
             if(a.Vystuny()){
             continue;
             }
-                if (a.Hodnota().Contains(" "+s1+" ") && s2 != "")
+                if (a.Hodnota().Contains(" "+s1+" ") && s2 != "" && !s2.Contains(" "+s1+" "))
                 {
                     a.h = (a.h.Replace(" "+s1+" ", s2));
                     if (a.Pin() != -1 && !a.Vystuny())

@@ -57,6 +57,18 @@ namespace Converters.Tests
             File.Delete(path);
         }
 
+        // q feeds back on itself; y and z are put in terms of it.
+        [Fact]
+        public void AssignmentsArePutInTermsOfAFeedback()
+        {
+            var a = new SystemC2XML.ArchitectureDeclaration();
+            a.opv.Add("q", -1, " not q ");
+            a.opv.Add("y", -1, " q and d ");
+            a.opv.Add("z", -1, " y or d ");
+            a.prirad();
+            Assert.Equal("q <=  not q \ny <=  q and d \nz <=  q and d or d \n", a.opv.GetString());
+        }
+
         [Fact]
         public void VerilogFilesBecomeOneArchitecturePerModuleWithCommentsStripped()
         {
