@@ -744,7 +744,8 @@ namespace SystemC2XML
                         // a signal.
                         if(s1 == null) Connections.Add(c2);
                     }
-                            // Wiring rule: the source (c2 or s2) gains the target as a sink. When
+                            // Wiring rule: the source (c2 or s2) gains the target as a sink, but a
+                            // signal assigned from a signal takes that signal's driver. When
                             // either side is a GLOBAL pseudo-port, its anchor is set from the
                             // other side's direction: Left if that side is IN, Right otherwise.
                             if (c2 != null && c1 != null)
@@ -824,6 +825,10 @@ namespace SystemC2XML
                                         s1.From = new PortReference(null, EntityType.Entity, c2.Port, c2.RangeName);
                                     }
                                 }
+                            }
+                            else if (s2 != null && s1 != null)
+                            {
+                                s1.From = s2.From;
                             }
                         
                     

@@ -145,6 +145,16 @@ namespace VHDL2XML.Tests
         }
 
         [Fact]
+        public void SignalAssignedFromASignalTakesItsDriver()
+        {
+            VHDLToXML v = new VHDLToXML();
+            v.AddDesignItem("fa_struct.vhd", "work", File.ReadAllText("data/fa_struct.vhd")
+                .Replace("signal s1,", "signal s0, s1,").Replace("u2 : ha port map (s1,", "s0 <= s1;\n  u2 : ha port map (s0,"));
+
+            Assert.Contains("s0 u1.s>u2.a", Connections(Arch(Xml(v), "fa")));
+        }
+
+        [Fact]
         public void BehaviouralDesignWithPackageWaveformsAndProcess()
         {
             VHDLToXML v = Load("gates_beh.vhd");
