@@ -90,7 +90,7 @@ namespace SystemC2XML
                 {
                     //filter based on type
                     //type se zisti ako substring medzi <..>;
-                    string str = input.Substring(input.IndexOf("sc_in"), input.IndexOf(";") - input.IndexOf("sc_in") + 1);
+                    string str = input.Substring(input.IndexOf("sc_in"), input.IndexOf(";", input.IndexOf("sc_in")) - input.IndexOf("sc_in") + 1);
                     // The type is the text between the first "<" and the last ">" of the
                     // declaration, so nested templates stay whole: "sc_in<sc_uint<8> > a, b;"
                     // gives type "sc_uint<8> ".
@@ -114,9 +114,9 @@ namespace SystemC2XML
                         }
                     }
 
-                    // Consumes the declaration up to and including its ";" so the while condition
-                    // moves on to the next sc_in.
-                    input = input.Substring(input.IndexOf(";") + 1, input.Length - input.IndexOf(";") - 1);
+                    // Removes the declaration up to and including its ";" so the while condition
+                    // moves on to the next sc_in; declarations before it stay for the loops below.
+                    input = input.Remove(input.IndexOf("sc_in"), str.Length);
                 }
 
                 module[i].iPorts = new string[porty];
@@ -132,7 +132,7 @@ namespace SystemC2XML
                 while (input.IndexOf("sc_out") != -1)
                 {
                     //filter based on type
-                    string str = input.Substring(input.IndexOf("sc_out"), input.IndexOf(";") - input.IndexOf("sc_out") + 1);
+                    string str = input.Substring(input.IndexOf("sc_out"), input.IndexOf(";", input.IndexOf("sc_out")) - input.IndexOf("sc_out") + 1);
                     string str1 = str.Substring(str.IndexOf("<") + 1, str.LastIndexOf(">") - str.IndexOf("<") - 1);
 
                     string str2 = str.Substring(str.LastIndexOf(">") + 1, str.IndexOf(";") - str.LastIndexOf(">") - 1);
@@ -148,7 +148,7 @@ namespace SystemC2XML
                         }
                     }
 
-                    input = input.Substring(input.IndexOf(";") + 1, input.Length - input.IndexOf(";") - 1);
+                    input = input.Remove(input.IndexOf("sc_out"), str.Length);
                 }
 
                 module[i].oPorts = new string[porty];
@@ -162,7 +162,7 @@ namespace SystemC2XML
                 while (input.IndexOf("sc_inout") != -1)
                 {
                     //filter based on type
-                    string str = input.Substring(input.IndexOf("sc_inout"), input.IndexOf(";") - input.IndexOf("sc_inout") + 1);
+                    string str = input.Substring(input.IndexOf("sc_inout"), input.IndexOf(";", input.IndexOf("sc_inout")) - input.IndexOf("sc_inout") + 1);
                     string str1 = str.Substring(str.IndexOf("<") + 1, str.LastIndexOf(">") - str.IndexOf("<") - 1);
 
                     string str2 = str.Substring(str.LastIndexOf(">") + 1, str.IndexOf(";") - str.LastIndexOf(">") - 1);
@@ -178,7 +178,7 @@ namespace SystemC2XML
                         }
                     }
                     
-                    input = input.Substring(input.IndexOf(";") + 1, input.Length - input.IndexOf(";") - 1);
+                    input = input.Remove(input.IndexOf("sc_inout"), str.Length);
                 }
 
                 module[i].ioPorts = new string[porty];

@@ -70,6 +70,18 @@ namespace Converters.Tests
         }
 
         [Fact]
+        public void SystemCOutputsDeclaredBeforeInputs()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, File.ReadAllText("data/gates.cpp").Replace("\tsc_in<bool> a, b;\n\tsc_out<bool> y;", "\tsc_out<bool> y;\n\tsc_in<bool> a, b;"));
+            var s = new SystemC2XML.SystemCToXML();
+            s.AddDesignItem(path, "work", File.ReadAllText(path));
+            Assert.True(s.parse());
+            File.Delete(path);
+            Assert.Equal(new[] { "a:IN", "b:IN", "y:OUT" }, Ports(Arch(s.createXML(), "nand2")));
+        }
+
+        [Fact]
         public void VerilogFilesBecomeOneArchitecturePerModuleWithCommentsStripped()
         {
             var v = new Verilog2XML.VerilogToXML();
