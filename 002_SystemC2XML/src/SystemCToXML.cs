@@ -37,6 +37,7 @@ namespace SystemC2XML
 
         public bool parse()
         {
+            input = "";
             foreach (Designitem file in designItems)
             {
                 StreamReader sr = new StreamReader(file.FileName);

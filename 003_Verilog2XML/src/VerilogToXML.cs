@@ -65,11 +65,11 @@ namespace Verilog2XML
         }
         public void parse()
         {
+            input = "";
             foreach (Designitem item in designItems)
             {
                 StreamReader sr = new StreamReader(item.FileName);
-                // All files are concatenated into one string with no separator, and input is never
-                // reset, so calling parse twice parses the earlier text again.
+                // All files are concatenated into one string with no separator.
                 input += sr.ReadToEnd();
                 sr.Close();
             }

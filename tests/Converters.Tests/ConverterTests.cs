@@ -82,6 +82,17 @@ namespace Converters.Tests
         }
 
         [Fact]
+        public void SystemCParsedAgainGivesTheSameDesign()
+        {
+            var s = new SystemC2XML.SystemCToXML();
+            s.AddDesignItem("data/gates.cpp", "work", File.ReadAllText("data/gates.cpp"));
+            s.parse();
+            string first = s.createXML().ToString();
+            s.parse();
+            Assert.Equal(first, s.createXML().ToString());
+        }
+
+        [Fact]
         public void VerilogFilesBecomeOneArchitecturePerModuleWithCommentsStripped()
         {
             var v = new Verilog2XML.VerilogToXML();
