@@ -306,10 +306,8 @@ namespace SystemC2XML
 
                     input = input.Substring(input.IndexOf(module[i].name) + module[i].name.Length, input.Length - input.IndexOf(module[i].name) - module[i].name.Length);
 
-                    // The length goes to the first ";" counted from the name, so the slice may run
-                    // a few characters past it; only the first non-empty word is used, so that
-                    // does not matter.
-                    deklaracie = deklaracie.Substring(deklaracie.IndexOf(module[i].name) + module[i].name.Length, deklaracie.IndexOf(";") - deklaracie.IndexOf(module[i].name));
+                    // The slice runs from the end of the name up to the first ";" after it.
+                    deklaracie = deklaracie.Substring(deklaracie.IndexOf(module[i].name) + module[i].name.Length, deklaracie.IndexOf(";") - deklaracie.IndexOf(module[i].name) - module[i].name.Length);
 
                     string[] array = deklaracie.Split(' ', '(');
                     foreach (string item in array)
