@@ -170,7 +170,7 @@ namespace Verilog2XML
                         while (true)
                         {
                             endModule_index = input.IndexOf("endmodule") + ("endmodule".Length + 1);
-                            moduleNamePosition = input.IndexOf(this.module[j].name, 0, endModule_index);
+                            moduleNamePosition = input.IndexOf(this.module[j].name, 0, endModule_index - 1);
                             if (moduleNamePosition < 0) break;
                             bracket_index = input.IndexOf(";", moduleNamePosition);
                             // If no ";" follows a mention, nothing is removed and the same

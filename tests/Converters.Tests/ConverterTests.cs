@@ -112,5 +112,25 @@ namespace Converters.Tests
                 .Select(i => (string)i.Element("InstanceName") + ":" + (string)i.Element("EntityName")));
             Assert.Equal(new[] { "n g1.y>g2.a", " .p>g1.a", " .q>g1.b", " .r>g2.b", " g2.y>.s" }, Connections(top));
         }
+
+        static XDocument Verilog(string text)
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, text);
+            var v = new Verilog2XML.VerilogToXML();
+            v.AddDesignItem(path, "work", text);
+            v.parse();
+            File.Delete(path);
+            v.PositionDesign();
+            return v.createXML();
+        }
+
+        [Fact]
+        public void VerilogFileEndingInEndmodule()
+        {
+            XDocument x = Verilog(File.ReadAllText("data/two_modules.v").TrimEnd());
+            Assert.Equal(new[] { "g1:xor_gate", "g2:xor_gate" }, Arch(x, "top").Element("VHDLInstances").Elements("EntityInstance")
+                .Select(i => (string)i.Element("InstanceName") + ":" + (string)i.Element("EntityName")));
+        }
     }
 }
