@@ -272,7 +272,8 @@ namespace Verilog2XML
 
                         moduleNamePosition = input.IndexOf("input") + "input".Length + 1;
                         semicolon_index = input.IndexOf(";", moduleNamePosition);
-                        if (moduleNamePosition > 0 && semicolon_index > 0)
+                        int func_index = input.IndexOf("function");
+                        if (moduleNamePosition > 0 && semicolon_index > 0 && (moduleNamePosition < func_index || func_index == -1))
                         {
                             this.module[module_index].iPorts.Add(input.Substring(moduleNamePosition, semicolon_index - moduleNamePosition));
                             input = input.Remove(moduleNamePosition - "input".Length - 1, (semicolon_index - moduleNamePosition) + "input".Length + 1);
@@ -761,9 +762,9 @@ namespace Verilog2XML
                             string output = this.module[j].instances[k].iPorts[l].ToString();
                             string typeOfInstance = this.module[j].instances[k].type.ToString();
                             string nameOfInstance = this.module[j].instances[k].name.ToString();
-                            // Empty connections are removed; l is not adjusted, so the entry after
-                            // a removed one is skipped.
-                            if (output == "")this.module[j].instances[k].iPorts.RemoveAt(l);
+                            // Empty connections are skipped; they stay in the list so that l
+                            // keeps matching the port index of the instance's module.
+                            if (output == "") continue;
 
                             else
                             {

@@ -132,5 +132,17 @@ namespace Converters.Tests
             Assert.Equal(new[] { "g1:xor_gate", "g2:xor_gate" }, Arch(x, "top").Element("VHDLInstances").Elements("EntityInstance")
                 .Select(i => (string)i.Element("InstanceName") + ":" + (string)i.Element("EntityName")));
         }
+
+        // inv declares its output first and has a function with an input; g2 leaves its first input open.
+        [Fact]
+        public void VerilogFunctionArgumentsAndOpenInputs()
+        {
+            XDocument x = Verilog("module inv(y, a);\n  output y;\n  input a;\n  function f;\n    input i;\n    f = ~i;\n  endfunction\n  assign y = f(a);\nendmodule\n"
+                + "module and_2(x, y, z);\n  input x, y;\n  output z;\n  assign z = x & y;\nendmodule\n"
+                + "module top(p, s);\n  input p;\n  output s;\n  wire n;\n  inv g1(.a(p), .y(n));\n  and_2 g2(.x(), .y(n), .z(s));\nendmodule\n");
+
+            Assert.Equal(new[] { "a:IN", "y:OUT" }, Ports(Arch(x, "inv")));
+            Assert.Equal(new[] { "n g1.y>g2.y", " .p>g1.a", " g2.z>.s" }, Connections(Arch(x, "top")));
+        }
     }
 }
