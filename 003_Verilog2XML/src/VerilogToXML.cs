@@ -15,8 +15,7 @@ namespace Verilog2XML
         int moduleCount = 0;
        public string input;
         /// <summary>
-        /// Fixed capacity of 100 modules; parse writes module[module_index] without a bound check,
-        /// so a 101st module throws IndexOutOfRangeException.
+        /// Room for 100 modules at first; parse doubles it when it is full.
         /// </summary>
         module[] module = new module[100];
         public void AddDesignItem(string filename, string libname, string vhdlcode)
@@ -139,6 +138,7 @@ namespace Verilog2XML
               {      
                 module_instance_vlastnosti = input.IndexOf("module");
                 if (input.Equals("") || module_instance_vlastnosti == -1) break;
+                if (module_index == this.module.Length) Array.Resize(ref this.module, this.module.Length * 2);
                 this.module[module_index] = new module();
                 this.module[module_index].name = input.Substring(moduleNamePosition, bracket_index - moduleNamePosition);
                 int endModule_index = input.IndexOf("endmodule",moduleNamePosition) + ("endmodule".Length + 1);
