@@ -837,9 +837,7 @@ public partial class VerilogParser : Parser
             // The choice between the two bracket forms is left to a prediction object because both
             // start with '[' and an expression of any length, so no fixed number of lookahead
             // tokens can tell them apart; only what follows the first expression (':' or ']')
-            // decides. dfa61 is this decision's table: its special states
-            // (DFA61_SpecialStateTransition) try synpred5_Verilog, the '[' expression ':' of the
-            // first form.
+            // decides.
             alt144 = dfa61.Predict(input);
             switch (alt144) 
             {

@@ -137,6 +137,9 @@ namespace VVSVisualizerClient
         /// </summary>
         public void LoadVCD()
         {
+            // A dump loaded again replaces the signals and changes of the last one.
+            signaly.Clear();
+            values.Clear();
             TextReader tr = null;
             try
             {
@@ -146,12 +149,8 @@ namespace VVSVisualizerClient
             {
                 //nenajde sa  vcd 
                 signaly.Clear();
-                values.Clear();
                 return;
             }
-            // A dump loaded again replaces the signals and changes of the last one.
-            signaly.Clear();
-            values.Clear();
             // Carriage returns are dropped so CRLF and LF files split into the same lines.
             string s = tr.ReadToEnd().Replace("\r", "");
             riadky = s.Split('\n');
