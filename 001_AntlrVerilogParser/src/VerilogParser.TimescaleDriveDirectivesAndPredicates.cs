@@ -11,8 +11,8 @@ public partial class VerilogParser : Parser
     /// </summary>
     public VerilogParser.timescale_directive_return timescale_directive()
     {
-        VerilogParser.timescale_directive_return taskReturn = new VerilogParser.timescale_directive_return();
-        taskReturn.Start = input.LT(1);
+        VerilogParser.timescale_directive_return retval = new VerilogParser.timescale_directive_return();
+        retval.Start = input.LT(1);
         object root_0 = null;
         IToken string_literal226 = null;
         IToken NUMBER227 = null;
@@ -35,7 +35,7 @@ public partial class VerilogParser : Parser
                 string_literal226 = (IToken)Match(input, T__189, FOLLOW_189_in_timescale_directive8663);
                 // During a trial a mismatch returns at once with failed set. The half-built result
                 // is never used, because the wrapper looks only at the flag.
-                if (state.failed) return taskReturn;
+                if (state.failed) return retval;
                 // Nodes are created only outside trials, so a trial that succeeds and is then
                 // replayed does not add duplicate children.
                 if (state.backtracking == 0)
@@ -45,7 +45,7 @@ public partial class VerilogParser : Parser
                 }
 
                 NUMBER227 = (IToken)Match(input, NUMBER, FOLLOW_NUMBER_in_timescale_directive8666);
-                if (state.failed) return taskReturn;
+                if (state.failed) return retval;
                 if (state.backtracking == 0)
                 {
                     NUMBER227_tree = (object)adaptor.Create(NUMBER227);
@@ -53,7 +53,7 @@ public partial class VerilogParser : Parser
                 }
 
                 IDENTIFIER228 = (IToken)Match(input, IDENTIFIER, FOLLOW_IDENTIFIER_in_timescale_directive8668);
-                if (state.failed) return taskReturn;
+                if (state.failed) return retval;
                 if (state.backtracking == 0)
                 {
                     IDENTIFIER228_tree = (object)adaptor.Create(IDENTIFIER228);
@@ -61,7 +61,7 @@ public partial class VerilogParser : Parser
                 }
 
                 DIV229 = (IToken)Match(input, DIV, FOLLOW_DIV_in_timescale_directive8670);
-                if (state.failed) return taskReturn;
+                if (state.failed) return retval;
                 if (state.backtracking == 0)
                 {
                     DIV229_tree = (object)adaptor.Create(DIV229);
@@ -69,7 +69,7 @@ public partial class VerilogParser : Parser
                 }
 
                 NUMBER230 = (IToken)Match(input, NUMBER, FOLLOW_NUMBER_in_timescale_directive8673);
-                if (state.failed) return taskReturn;
+                if (state.failed) return retval;
                 if (state.backtracking == 0)
                 {
                     NUMBER230_tree = (object)adaptor.Create(NUMBER230);
@@ -77,7 +77,7 @@ public partial class VerilogParser : Parser
                 }
 
                 IDENTIFIER231 = (IToken)Match(input, IDENTIFIER, FOLLOW_IDENTIFIER_in_timescale_directive8675);
-                if (state.failed) return taskReturn;
+                if (state.failed) return retval;
                 if (state.backtracking == 0)
                 {
                     IDENTIFIER231_tree = (object)adaptor.Create(IDENTIFIER231);
@@ -88,14 +88,14 @@ public partial class VerilogParser : Parser
 
             // LT(-1) is the last token consumed, so Start..Stop covers all six tokens of the
             // directive.
-            taskReturn.Stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             if (state.backtracking == 0)
             {
                 // Post-processing collapses the nil root, so the returned tree is the list of
                 // matched tokens with no empty wrapper node.
-                taskReturn.Tree = (object)adaptor.RulePostProcessing(root_0);
-                adaptor.SetTokenBoundaries(taskReturn.Tree, (IToken)taskReturn.Start, (IToken)taskReturn.Stop);
+                retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+                adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
             }
         }
         catch (RecognitionException re)
@@ -105,9 +105,9 @@ public partial class VerilogParser : Parser
             // therefore always gets a non-null tree.
             ReportError(re);
             Recover(input, re);
-            taskReturn.Tree = (object)adaptor.ErrorNode(input, (IToken)taskReturn.Start, input.LT(-1), re);
+            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
-        return taskReturn;
+        return retval;
     }
 
     /// <summary>
@@ -116,8 +116,8 @@ public partial class VerilogParser : Parser
     /// </summary>
     public VerilogParser.unconnected_drive_directive_return unconnected_drive_directive()
     {
-        VerilogParser.unconnected_drive_directive_return taskReturn = new VerilogParser.unconnected_drive_directive_return();
-        taskReturn.Start = input.LT(1);
+        VerilogParser.unconnected_drive_directive_return retval = new VerilogParser.unconnected_drive_directive_return();
+        retval.Start = input.LT(1);
         object root_0 = null;
         IToken string_literal232 = null;
         object string_literal232_tree = null;
@@ -128,7 +128,7 @@ public partial class VerilogParser : Parser
             {
                 root_0 = (object)adaptor.GetNilNode();
                 string_literal232 = (IToken)Match(input, T__190, FOLLOW_190_in_unconnected_drive_directive8685);
-                if (state.failed) return taskReturn;
+                if (state.failed) return retval;
                 if (state.backtracking == 0)
                 {
                     string_literal232_tree = (object)adaptor.Create(string_literal232);
@@ -137,21 +137,21 @@ public partial class VerilogParser : Parser
 
             }
 
-            taskReturn.Stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             if (state.backtracking == 0)
             {
-                taskReturn.Tree = (object)adaptor.RulePostProcessing(root_0);
-                adaptor.SetTokenBoundaries(taskReturn.Tree, (IToken)taskReturn.Start, (IToken)taskReturn.Stop);
+                retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+                adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
             }
         }
         catch (RecognitionException re)
         {
             ReportError(re);
             Recover(input, re);
-            taskReturn.Tree = (object)adaptor.ErrorNode(input, (IToken)taskReturn.Start, input.LT(-1), re);
+            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
-        return taskReturn;
+        return retval;
     }
 
     /// <summary>
@@ -160,8 +160,8 @@ public partial class VerilogParser : Parser
     /// </summary>
     public VerilogParser.nounconnected_drive_directive_return nounconnected_drive_directive()
     {
-        VerilogParser.nounconnected_drive_directive_return taskReturn = new VerilogParser.nounconnected_drive_directive_return();
-        taskReturn.Start = input.LT(1);
+        VerilogParser.nounconnected_drive_directive_return retval = new VerilogParser.nounconnected_drive_directive_return();
+        retval.Start = input.LT(1);
         object root_0 = null;
         IToken string_literal233 = null;
         object string_literal233_tree = null;
@@ -172,7 +172,7 @@ public partial class VerilogParser : Parser
             {
                 root_0 = (object)adaptor.GetNilNode();
                 string_literal233 = (IToken)Match(input, T__191, FOLLOW_191_in_nounconnected_drive_directive8695);
-                if (state.failed) return taskReturn;
+                if (state.failed) return retval;
                 if (state.backtracking == 0)
                 {
                     string_literal233_tree = (object)adaptor.Create(string_literal233);
@@ -181,21 +181,21 @@ public partial class VerilogParser : Parser
 
             }
 
-            taskReturn.Stop = input.LT(-1);
+            retval.Stop = input.LT(-1);
 
             if (state.backtracking == 0)
             {
-                taskReturn.Tree = (object)adaptor.RulePostProcessing(root_0);
-                adaptor.SetTokenBoundaries(taskReturn.Tree, (IToken)taskReturn.Start, (IToken)taskReturn.Stop);
+                retval.Tree = (object)adaptor.RulePostProcessing(root_0);
+                adaptor.SetTokenBoundaries(retval.Tree, (IToken)retval.Start, (IToken)retval.Stop);
             }
         }
         catch (RecognitionException re)
         {
             ReportError(re);
             Recover(input, re);
-            taskReturn.Tree = (object)adaptor.ErrorNode(input, (IToken)taskReturn.Start, input.LT(-1), re);
+            retval.Tree = (object)adaptor.ErrorNode(input, (IToken)retval.Start, input.LT(-1), re);
         }
-        return taskReturn;
+        return retval;
     }
 
     /// <summary>
