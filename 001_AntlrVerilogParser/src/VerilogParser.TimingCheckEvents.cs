@@ -68,7 +68,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
 
         object root_0 = null;
 
-        Antlr.Runtime.IToken hequals174 = null;
+        Antlr.Runtime.IToken string_literal174 = null;
         VerilogParser.timing_check_event_control_return tce = default(VerilogParser.timing_check_event_control_return);
 
         VerilogParser.specify_terminal_descriptor_return std = default(VerilogParser.specify_terminal_descriptor_return);
@@ -76,7 +76,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
         VerilogParser.timing_check_condition_return tcc = default(VerilogParser.timing_check_condition_return);
 
 
-        object hequals174_tree=null;
+        object string_literal174_tree=null;
 
         try 
     	{
@@ -143,10 +143,10 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             	    case 1 :
             	        // /media/Data/work/workspace/verilog2061/Verilog2001.g:1386:5: '&&&' timing_check_condition
             	        {
-            	        	hequals174 = (Antlr.Runtime.IToken)Match(input,173,FOLLOW_173_in_timing_check_event6048); if (state.failed) return retval; 
+            	        	string_literal174 = (Antlr.Runtime.IToken)Match(input,173,FOLLOW_173_in_timing_check_event6048); if (state.failed) return retval; 
             	        	if ( state.backtracking == 0 ) 
-            	        	{hequals174_tree = (object)adaptor.Create(hequals174);
-            	        		adaptor.AddChild(root_0, hequals174_tree);
+            	        	{string_literal174_tree = (object)adaptor.Create(string_literal174);
+            	        		adaptor.AddChild(root_0, string_literal174_tree);
             	        	}
             	        	PushFollow(FOLLOW_timing_check_condition_in_timing_check_event6050);
             	        	tcc = timing_check_condition();
@@ -194,7 +194,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
 
         object root_0 = null;
 
-        Antlr.Runtime.IToken hequals174 = null;
+        Antlr.Runtime.IToken string_literal174 = null;
         VerilogParser.timing_check_event_control_return tce = default(VerilogParser.timing_check_event_control_return);
 
         VerilogParser.specify_terminal_descriptor_return std = default(VerilogParser.specify_terminal_descriptor_return);
@@ -202,7 +202,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
         VerilogParser.timing_check_condition_return tcc = default(VerilogParser.timing_check_condition_return);
 
 
-        object hequals174_tree=null;
+        object string_literal174_tree=null;
 
         try 
     	{
@@ -236,10 +236,10 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             	    case 1 :
             	        // /media/Data/work/workspace/verilog2061/Verilog2001.g:1394:5: '&&&' tcc= timing_check_condition
             	        {
-            	        	hequals174 = (Antlr.Runtime.IToken)Match(input,173,FOLLOW_173_in_controlled_timing_check_event6092); if (state.failed) return retval; 
+            	        	string_literal174 = (Antlr.Runtime.IToken)Match(input,173,FOLLOW_173_in_controlled_timing_check_event6092); if (state.failed) return retval; 
             	        	if ( state.backtracking == 0 ) 
-            	        	{hequals174_tree = (object)adaptor.Create(hequals174);
-            	        		adaptor.AddChild(root_0, hequals174_tree);
+            	        	{string_literal174_tree = (object)adaptor.Create(string_literal174);
+            	        		adaptor.AddChild(root_0, string_literal174_tree);
             	        	}
             	        	PushFollow(FOLLOW_timing_check_condition_in_controlled_timing_check_event6094);
             	        	tcc = timing_check_condition();
