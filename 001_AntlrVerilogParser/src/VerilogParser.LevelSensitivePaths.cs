@@ -79,7 +79,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
 
             // Token 143 is the literal keyword that opens a conditional path; both alternatives
             // require it first.
-            if ( (LA54_0 == 143) )
+            if ( (LA54_0 == T__143) )
             {
                 int LA54_1 = input.LA(2);
 
@@ -266,7 +266,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             {
             	root_0 = (object)adaptor.GetNilNode();
 
-            	string_literal208=(Antlr.Runtime.IToken)Match(input,143,FOLLOW_143_in_parallel_level_sensitive_path_description6434); if (state.failed) return retval;
+            	string_literal208=(Antlr.Runtime.IToken)Match(input,T__143,FOLLOW_143_in_parallel_level_sensitive_path_description6434); if (state.failed) return retval;
             	if ( state.backtracking == 0 ) {
             	string_literal208_tree = (object)adaptor.Create(string_literal208);
             		adaptor.AddChild(root_0, string_literal208_tree);
@@ -399,7 +399,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             {
             	root_0 = (object)adaptor.GetNilNode();
 
-            	string_literal218=(Antlr.Runtime.IToken)Match(input,143,FOLLOW_143_in_full_level_sensitive_path_description6488); if (state.failed) return retval;
+            	string_literal218=(Antlr.Runtime.IToken)Match(input,T__143,FOLLOW_143_in_full_level_sensitive_path_description6488); if (state.failed) return retval;
             	if ( state.backtracking == 0 ) {
             	string_literal218_tree = (object)adaptor.Create(string_literal218);
             		adaptor.AddChild(root_0, string_literal218_tree);

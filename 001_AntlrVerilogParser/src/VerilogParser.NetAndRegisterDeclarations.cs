@@ -59,7 +59,7 @@ public partial class VerilogParser : Parser
     	            break;
     	        // Tokens 11, 99 and 100 can follow in either branch, so the synpred4 trial parse
     	        // decides. LA39_3 is read but never used in the decision.
-    	        case 11:
+    	        case LBRACK:
     	        case 99:
     	        case 100:
     	            {
@@ -80,7 +80,7 @@ public partial class VerilogParser : Parser
     	        // Tokens 18, 19 and 52 are also ambiguous between the branches and are resolved by
     	        // the same trial parse as above.
     	        case 18:
-    	        case 19:
+    	        case IDENTIFIER:
     	        case 52:
     	            {
     	            int LA39_4 = input.LA(3);

@@ -477,7 +477,7 @@ public partial class VerilogParser : Parser {
 
                    	else if ( (LA87_0 == 9) && (synpred8_Verilog()) ) { s = 2; }
 
-                   	else if ( (LA87_0 == 143) && (synpred8_Verilog()) ) { s = 3; }
+                   	else if ( (LA87_0 == T__143) && (synpred8_Verilog()) ) { s = 3; }
 
                    	else if ( ((LA87_0 >= 146 && LA87_0 <= 148)) && (synpred8_Verilog()) ) { s = 4; }
 
@@ -554,9 +554,9 @@ public partial class VerilogParser : Parser {
 
                    	else if ( ((LA88_8 >= 4 && LA88_8 <= 5)) ) { s = 23; }
 
-                   	else if ( (LA88_8 == 11) ) { s = 25; }
+                   	else if ( (LA88_8 == LBRACK) ) { s = 25; }
 
-                   	else if ( (LA88_8 == 14) && (synpred9_Verilog()) ) { s = 26; }
+                   	else if ( (LA88_8 == ASSIGN) && (synpred9_Verilog()) ) { s = 26; }
 
                    	 
                    	input.Seek(index88_8);
@@ -747,7 +747,7 @@ public partial class VerilogParser : Parser {
 
                    	else if ( (LA113_0 == 5) && (synpred11_Verilog()) ) { s = 2; }
 
-                   	else if ( (LA113_0 == 143) ) { s = 3; }
+                   	else if ( (LA113_0 == T__143) ) { s = 3; }
 
                    	else if ( ((LA113_0 >= 166 && LA113_0 <= 172)) ) { s = 4; }
 
@@ -866,7 +866,7 @@ public partial class VerilogParser : Parser {
 
                    	else if ( (LA119_1 == 5) ) { s = 7; }
 
-                   	else if ( ((LA119_1 >= 25 && LA119_1 <= 26) || (LA119_1 >= 30 && LA119_1 <= 37)) && (synpred17_Verilog()) ) { s = 8; }
+                   	else if ( ((LA119_1 >= PLUS && LA119_1 <= MINUS) || (LA119_1 >= 30 && LA119_1 <= 37)) && (synpred17_Verilog()) ) { s = 8; }
 
                    	 
                    	input.Seek(index119_1);

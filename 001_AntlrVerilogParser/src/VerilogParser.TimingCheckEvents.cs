@@ -134,7 +134,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             	
             	// Token 173 is the '&&&' separator. Without it the event ends after the
             	// descriptor, and the condition is never tried.
-            	if ( (LA120_0 == 173) )
+            	if ( (LA120_0 == T__173) )
             	{
             	    alt120 = 1;
             	}
@@ -143,7 +143,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             	    case 1 :
             	        // /media/Data/work/workspace/verilog2061/Verilog2001.g:1386:5: '&&&' timing_check_condition
             	        {
-            	        	string_literal174 = (Antlr.Runtime.IToken)Match(input,173,FOLLOW_173_in_timing_check_event6048); if (state.failed) return retval; 
+            	        	string_literal174 = (Antlr.Runtime.IToken)Match(input,T__173,FOLLOW_173_in_timing_check_event6048); if (state.failed) return retval; 
             	        	if ( state.backtracking == 0 ) 
             	        	{string_literal174_tree = (object)adaptor.Create(string_literal174);
             	        		adaptor.AddChild(root_0, string_literal174_tree);
@@ -227,7 +227,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             	
             	// The '&&&' condition is still optional here, and it is chosen by one token of
             	// lookahead on 173.
-            	if ( (LA121_0 == 173) )
+            	if ( (LA121_0 == T__173) )
             	{
             	    alt121 = 1;
             	}
@@ -236,7 +236,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             	    case 1 :
             	        // /media/Data/work/workspace/verilog2061/Verilog2001.g:1394:5: '&&&' tcc= timing_check_condition
             	        {
-            	        	string_literal174 = (Antlr.Runtime.IToken)Match(input,173,FOLLOW_173_in_controlled_timing_check_event6092); if (state.failed) return retval; 
+            	        	string_literal174 = (Antlr.Runtime.IToken)Match(input,T__173,FOLLOW_173_in_controlled_timing_check_event6092); if (state.failed) return retval; 
             	        	if ( state.backtracking == 0 ) 
             	        	{string_literal174_tree = (object)adaptor.Create(string_literal174);
             	        		adaptor.AddChild(root_0, string_literal174_tree);
@@ -296,17 +296,17 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             int alt122 = 3;
             switch ( input.LA(1) ) 
             {
-            case 174:
+            case T__174:
             	{
                 alt122 = 1;
                 }
                 break;
-            case 175:
+            case T__175:
             	{
                 alt122 = 2;
                 }
                 break;
-            case 176:
+            case T__176:
             	{
                 alt122 = 3;
                 }
@@ -329,7 +329,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
                     {
                     	root_0 = (object)adaptor.GetNilNode();
 
-                    	x = (Antlr.Runtime.IToken)Match(input,174,FOLLOW_174_in_timing_check_event_control6122); if (state.failed) return retval;
+                    	x = (Antlr.Runtime.IToken)Match(input,T__174,FOLLOW_174_in_timing_check_event_control6122); if (state.failed) return retval;
                     	if ( state.backtracking == 0 ) 
                     	{x_tree = (object)adaptor.Create(x);
                     		adaptor.AddChild(root_0, x_tree);
@@ -342,7 +342,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
                     {
                     	root_0 = (object)adaptor.GetNilNode();
 
-                    	y = (Antlr.Runtime.IToken)Match(input,175,FOLLOW_175_in_timing_check_event_control6134); if (state.failed) return retval;
+                    	y = (Antlr.Runtime.IToken)Match(input,T__175,FOLLOW_175_in_timing_check_event_control6134); if (state.failed) return retval;
                     	if ( state.backtracking == 0 ) 
                     	{y_tree = (object)adaptor.Create(y);
                     		adaptor.AddChild(root_0, y_tree);
@@ -415,7 +415,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             {
             	root_0 = (object)adaptor.GetNilNode();
 
-            	string_literal467 = (Antlr.Runtime.IToken)Match(input,176,FOLLOW_176_in_edge_control_specifier6171); if (state.failed) return retval;
+            	string_literal467 = (Antlr.Runtime.IToken)Match(input,T__176,FOLLOW_176_in_edge_control_specifier6171); if (state.failed) return retval;
             	if ( state.backtracking == 0 ) 
             	{string_literal467_tree = (object)adaptor.Create(string_literal467);
             		adaptor.AddChild(root_0, string_literal467_tree);
@@ -532,12 +532,12 @@ public partial class VerilogParser : Antlr.Runtime.Parser
             // predicates below narrow those down.
             switch ( input.LA(1) ) 
             {
-            case 177:
+            case T__177:
             	{
                 alt124 = 1;
                 }
                 break;
-            case 178:
+            case T__178:
             	{
                 alt124 = 2;
                 }
@@ -569,7 +569,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
                     {
                     	root_0 = (object)adaptor.GetNilNode();
 
-                    	z = (Antlr.Runtime.IToken)Match(input,177,FOLLOW_177_in_edge_descriptor6220); if (state.failed) return retval;
+                    	z = (Antlr.Runtime.IToken)Match(input,T__177,FOLLOW_177_in_edge_descriptor6220); if (state.failed) return retval;
                     	if ( state.backtracking == 0 ) 
                     	{z_tree = (object)adaptor.Create(z);
                     		adaptor.AddChild(root_0, z_tree);
@@ -582,7 +582,7 @@ public partial class VerilogParser : Antlr.Runtime.Parser
                     {
                     	root_0 = (object)adaptor.GetNilNode();
 
-                    	x = (Antlr.Runtime.IToken)Match(input,178,FOLLOW_178_in_edge_descriptor6224); if (state.failed) return retval;
+                    	x = (Antlr.Runtime.IToken)Match(input,T__178,FOLLOW_178_in_edge_descriptor6224); if (state.failed) return retval;
                     	if ( state.backtracking == 0 ) 
                     	{x_tree = (object)adaptor.Create(x);
                     		adaptor.AddChild(root_0, x_tree);
