@@ -31,7 +31,7 @@ public partial class VerilogParser : Parser
 			this.recognizer = recognizer;
 			// Each table is bound to its decision by the matching constant, so renumbering the
 			// grammar requires regenerating tables and constants together.
-			this.decisionNumber = VerilogParser.T__143;
+			this.decisionNumber = 143;
 			// All seven tables must come from the same generation run; mixing them with another
 			// run's tables would mispredict without any error.
 			this.eot = VerilogParser.DFA143_eot;
@@ -61,7 +61,7 @@ public partial class VerilogParser : Parser
 		public DFA146( BaseRecognizer recognizer )
 		{
 			this.recognizer = recognizer;
-			this.decisionNumber = VerilogParser.T__146;
+			this.decisionNumber = 146;
 			this.eot = VerilogParser.DFA146_eot;
 			this.eof = VerilogParser.DFA146_eof;
 			this.min = VerilogParser.DFA146_min;
@@ -87,7 +87,7 @@ public partial class VerilogParser : Parser
 		public DFA148( BaseRecognizer recognizer )
 		{
 			this.recognizer = recognizer;
-			this.decisionNumber = VerilogParser.T__148;
+			this.decisionNumber = 148;
 			this.eot = VerilogParser.DFA148_eot;
 			this.eof = VerilogParser.DFA148_eof;
 			this.min = VerilogParser.DFA148_min;
@@ -113,7 +113,7 @@ public partial class VerilogParser : Parser
 		public DFA151( BaseRecognizer recognizer )
 		{
 			this.recognizer = recognizer;
-			this.decisionNumber = VerilogParser.T__151;
+			this.decisionNumber = 151;
 			this.eot = VerilogParser.DFA151_eot;
 			this.eof = VerilogParser.DFA151_eof;
 			this.min = VerilogParser.DFA151_min;
@@ -138,7 +138,7 @@ public partial class VerilogParser : Parser
 		public DFA152( BaseRecognizer recognizer )
 		{
 			this.recognizer = recognizer;
-			this.decisionNumber = VerilogParser.T__152;
+			this.decisionNumber = 152;
 			this.eot = VerilogParser.DFA152_eot;
 			this.eof = VerilogParser.DFA152_eof;
 			this.min = VerilogParser.DFA152_min;
@@ -163,7 +163,7 @@ public partial class VerilogParser : Parser
 		public DFA153( BaseRecognizer recognizer )
 		{
 			this.recognizer = recognizer;
-			this.decisionNumber = VerilogParser.T__153;
+			this.decisionNumber = 153;
 			this.eot = VerilogParser.DFA153_eot;
 			this.eof = VerilogParser.DFA153_eof;
 			this.min = VerilogParser.DFA153_min;
@@ -188,7 +188,7 @@ public partial class VerilogParser : Parser
 		public DFA156( BaseRecognizer recognizer )
 		{
 			this.recognizer = recognizer;
-			this.decisionNumber = VerilogParser.T__156;
+			this.decisionNumber = 156;
 			this.eot = VerilogParser.DFA156_eot;
 			this.eof = VerilogParser.DFA156_eof;
 			this.min = VerilogParser.DFA156_min;
@@ -213,7 +213,7 @@ public partial class VerilogParser : Parser
 		public DFA160( BaseRecognizer recognizer )
 		{
 			this.recognizer = recognizer;
-			this.decisionNumber = VerilogParser.T__160;
+			this.decisionNumber = 160;
 			this.eot = VerilogParser.DFA160_eot;
 			this.eof = VerilogParser.DFA160_eof;
 			this.min = VerilogParser.DFA160_min;
@@ -238,7 +238,7 @@ public partial class VerilogParser : Parser
 		public DFA161( BaseRecognizer recognizer )
 		{
 			this.recognizer = recognizer;
-			this.decisionNumber = VerilogParser.T__161;
+			this.decisionNumber = 161;
 			this.eot = VerilogParser.DFA161_eot;
 			this.eof = VerilogParser.DFA161_eof;
 			this.min = VerilogParser.DFA161_min;
