@@ -662,7 +662,7 @@ namespace SystemC2XML
                                 }
                             }
                             // In this branch the new slice Connection is not appended to
-                            // Connections, unlike the source side at line 652, so it exists only
+                            // Connections, unlike the source side below, so it exists only
                             // for this assignment.
                             if (sid1 > -1 && c1 == null)
                             {
