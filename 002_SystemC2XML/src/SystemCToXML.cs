@@ -46,16 +46,15 @@ namespace SystemC2XML
             }
 
             string copyInput = input;
-            int len = input.Length;
             string patternFilter = @"\bSC_MODULE\b";
             Regex regexInputFilter = new Regex(patternFilter, RegexOptions.IgnoreCase);
             MatchCollection matchesInputFilter = regexInputFilter.Matches(input);
-            countOfModules = Convert.ToInt64(matchesInputFilter.Count.ToString());
+            countOfModules = matchesInputFilter.Count;
 
             string patternsc_main = @"\bsc_main\b";
             Regex regexsc_main = new Regex(patternsc_main, RegexOptions.IgnoreCase);
             MatchCollection matchessc_main = regexsc_main.Matches(input);
-            long pocetsc_main = Convert.ToInt64(matchessc_main.Count.ToString());
+            long pocetsc_main = matchessc_main.Count;
             if (pocetsc_main > 1)
             {
                 return false;
@@ -252,7 +251,7 @@ namespace SystemC2XML
             string patternClock = @"\b\(clk\b";
             Regex regexClock = new Regex(patternClock, RegexOptions.IgnoreCase);
             MatchCollection matchesClock = regexClock.Matches(input);
-            long pocetClock = Convert.ToInt64(matchesClock.Count.ToString());
+            long pocetClock = matchesClock.Count;
 
             //pre kazdy clock v module pridam signal
             for (int i = 0; i < pocetClock; i++)
@@ -420,10 +419,10 @@ namespace SystemC2XML
                 else
                     arch.SetAttribute("IsStructure", "", "False");
                 
-                arch.SetAttribute("ArchitectureName", "", module[i].name.ToString());
+                arch.SetAttribute("ArchitectureName", "", module[i].name);
                 arch.SetAttribute("ArchitectureLibraryName", "", "work");
                 arch.SetAttribute("ArchitecturePackageName", "", "");
-                arch.SetAttribute("EntityName", "", module[i].name.ToString());
+                arch.SetAttribute("EntityName", "", module[i].name);
                 arch.SetAttribute("EntityLibraryName", "", "work");
                 arch.SetAttribute("EntityPackageName", "", "");
 
@@ -452,7 +451,7 @@ namespace SystemC2XML
                     port.SetAttribute("height", "", "10");
 
                     XmlElement photo = xmlDoc.CreateElement("", "PortName", "");
-                    XmlText photoText = xmlDoc.CreateTextNode(module[i].iPorts[j].ToString());
+                    XmlText photoText = xmlDoc.CreateTextNode(module[i].iPorts[j]);
                     photo.AppendChild(photoText);
 
                     XmlElement photo1 = xmlDoc.CreateElement("", "PortMode", "");
@@ -462,7 +461,7 @@ namespace SystemC2XML
                     XmlElement photo2 = xmlDoc.CreateElement("", "PortType", "");
                     // main has only one type entry and no outputs, so k never goes past its range
                     // for main.
-                    XmlText photoText2 = xmlDoc.CreateTextNode(module[i].type[k].ToString());
+                    XmlText photoText2 = xmlDoc.CreateTextNode(module[i].type[k]);
                     photo2.AppendChild(photoText2);
 
                     port.AppendChild(photo);
@@ -489,7 +488,7 @@ namespace SystemC2XML
                     port.SetAttribute("height", "", "10");
 
                     XmlElement upPort = xmlDoc.CreateElement("", "PortName", "");
-                    XmlText textPort = xmlDoc.CreateTextNode(module[i].oPorts[j].ToString());
+                    XmlText textPort = xmlDoc.CreateTextNode(module[i].oPorts[j]);
                     upPort.AppendChild(textPort);
 
                     XmlElement upPortMode = xmlDoc.CreateElement("", "PortMode", "");
@@ -497,7 +496,7 @@ namespace SystemC2XML
                     upPortMode.AppendChild(textPortMode);
 
                     XmlElement upPortType = xmlDoc.CreateElement("", "PortType", "");
-                    XmlText textPortType = xmlDoc.CreateTextNode(module[i].type[k].ToString());
+                    XmlText textPortType = xmlDoc.CreateTextNode(module[i].type[k]);
                     upPortType.AppendChild(textPortType);
 
                     port.AppendChild(upPort);
@@ -567,7 +566,7 @@ namespace SystemC2XML
                             port.SetAttribute("height", "", "-1");
 
                             XmlElement photo = xmlDoc.CreateElement("", "PortName", "");
-                            XmlText photoText = xmlDoc.CreateTextNode(instancie[j].iPorts[z].ToString());
+                            XmlText photoText = xmlDoc.CreateTextNode(instancie[j].iPorts[z]);
                             photo.AppendChild(photoText);
 
                             XmlElement photo1 = xmlDoc.CreateElement("", "PortMode", "");
@@ -599,7 +598,7 @@ namespace SystemC2XML
                             port.SetAttribute("height", "", "-1");
 
                             XmlElement photo = xmlDoc.CreateElement("", "PortName", "");
-                            XmlText photoText = xmlDoc.CreateTextNode(instancie[j].oPorts[z].ToString());
+                            XmlText photoText = xmlDoc.CreateTextNode(instancie[j].oPorts[z]);
                             photo.AppendChild(photoText);
 
                             XmlElement photo1 = xmlDoc.CreateElement("", "PortMode", "");
