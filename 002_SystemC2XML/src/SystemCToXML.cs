@@ -391,7 +391,7 @@ namespace SystemC2XML
 
             XmlElement root = xmlDoc.DocumentElement;
             // '<Architectures/>' content
-            XmlElement e1 = xmlDoc.CreateElement("", "Architectures", "");
+            XmlElement architectures = xmlDoc.CreateElement("", "Architectures", "");
 
             for (int i = 0; i < module.Length; i++)
             {
@@ -403,18 +403,18 @@ namespace SystemC2XML
                 // '<Architecture>'
                 XmlElement arch = xmlDoc.CreateElement("", "Architecture", "");
 
-                // dummy becomes 1 when at least one instance of this module exists, and
+                // instantiated becomes 1 when at least one instance of this module exists, and
                 // IsStructure is "True" only for modules that are never instantiated, which
                 // includes main.
-                int dummy = 0;
+                int instantiated = 0;
                 for (int j = 0; j < instancie.Length; j++){
                     if (module[i].name == instancie[j].name){
-                        dummy = 1;
+                        instantiated = 1;
                         break;
                     }
                 }
 
-                if (dummy != 1)
+                if (instantiated != 1)
                     arch.SetAttribute("IsStructure", "", "True");
                 else
                     arch.SetAttribute("IsStructure", "", "False");
@@ -430,7 +430,7 @@ namespace SystemC2XML
                 // '<VHDLPorts>'
                 XmlElement ports = xmlDoc.CreateElement("", "VHDLPorts", "");
                 arch.AppendChild(ports);
-                e1.AppendChild(arch);
+                architectures.AppendChild(arch);
 
                 // k indexes the combined type list. Inputs use the first entries and outputs the
                 // next ones, matching the order parse stored them in.
@@ -450,23 +450,23 @@ namespace SystemC2XML
                     // -1 for x, y and width means not positioned yet; height is fixed at 10.
                     port.SetAttribute("height", "", "10");
 
-                    XmlElement photo = xmlDoc.CreateElement("", "PortName", "");
-                    XmlText photoText = xmlDoc.CreateTextNode(module[i].iPorts[j]);
-                    photo.AppendChild(photoText);
+                    XmlElement portName = xmlDoc.CreateElement("", "PortName", "");
+                    XmlText portNameText = xmlDoc.CreateTextNode(module[i].iPorts[j]);
+                    portName.AppendChild(portNameText);
 
-                    XmlElement photo1 = xmlDoc.CreateElement("", "PortMode", "");
-                    XmlText photoText1 = xmlDoc.CreateTextNode("IN");
-                    photo1.AppendChild(photoText1);
+                    XmlElement portMode = xmlDoc.CreateElement("", "PortMode", "");
+                    XmlText portModeText = xmlDoc.CreateTextNode("IN");
+                    portMode.AppendChild(portModeText);
 
-                    XmlElement photo2 = xmlDoc.CreateElement("", "PortType", "");
+                    XmlElement portType = xmlDoc.CreateElement("", "PortType", "");
                     // main has only one type entry and no outputs, so k never goes past its range
                     // for main.
-                    XmlText photoText2 = xmlDoc.CreateTextNode(module[i].type[k]);
-                    photo2.AppendChild(photoText2);
+                    XmlText portTypeText = xmlDoc.CreateTextNode(module[i].type[k]);
+                    portType.AppendChild(portTypeText);
 
-                    port.AppendChild(photo);
-                    port.AppendChild(photo1);
-                    port.AppendChild(photo2);
+                    port.AppendChild(portName);
+                    port.AppendChild(portMode);
+                    port.AppendChild(portType);
 
 
                     ports.AppendChild(port);
@@ -531,21 +531,21 @@ namespace SystemC2XML
 
                         // '<InstanceName>'
                         XmlElement instancename = xmlDoc.CreateElement("", "InstanceName", "");
-                        XmlText elementtext1111 = xmlDoc.CreateTextNode(instancie[j].instancia);
-                        instancename.AppendChild(elementtext1111);
+                        XmlText instanceNameText = xmlDoc.CreateTextNode(instancie[j].instancia);
+                        instancename.AppendChild(instanceNameText);
 
                         // '<EntityName PackageName="" LibraryName="work">'
                         XmlElement entityname = xmlDoc.CreateElement("", "EntityName", "");
-                        XmlText elementtext = xmlDoc.CreateTextNode(instancie[j].name);
-                        entityname.AppendChild(elementtext);
+                        XmlText entityNameText = xmlDoc.CreateTextNode(instancie[j].name);
+                        entityname.AppendChild(entityNameText);
 
                         entityname.SetAttribute("PackageName", "", "");
                         entityname.SetAttribute("LibraryName", "", "work");
 
                         // '<ArchitectureName PackageName="" LibraryName="work" />'
                         XmlElement architecturename = xmlDoc.CreateElement("", "ArchitectureName", "");
-                        XmlText elementtext12 = xmlDoc.CreateTextNode("");
-                        architecturename.AppendChild(elementtext12);
+                        XmlText architectureNameText = xmlDoc.CreateTextNode("");
+                        architecturename.AppendChild(architectureNameText);
 
                         architecturename.SetAttribute("PackageName", "", "");
                         architecturename.SetAttribute("LibraryName", "", "work");
@@ -565,23 +565,23 @@ namespace SystemC2XML
                             port.SetAttribute("width", "", "-1");
                             port.SetAttribute("height", "", "-1");
 
-                            XmlElement photo = xmlDoc.CreateElement("", "PortName", "");
-                            XmlText photoText = xmlDoc.CreateTextNode(instancie[j].iPorts[z]);
-                            photo.AppendChild(photoText);
+                            XmlElement portName = xmlDoc.CreateElement("", "PortName", "");
+                            XmlText portNameText = xmlDoc.CreateTextNode(instancie[j].iPorts[z]);
+                            portName.AppendChild(portNameText);
 
-                            XmlElement photo1 = xmlDoc.CreateElement("", "PortMode", "");
-                            XmlText photoText1 = xmlDoc.CreateTextNode("IN");
-                            photo1.AppendChild(photoText1);
+                            XmlElement portMode = xmlDoc.CreateElement("", "PortMode", "");
+                            XmlText portModeText = xmlDoc.CreateTextNode("IN");
+                            portMode.AppendChild(portModeText);
 
-                            XmlElement photo2 = xmlDoc.CreateElement("", "PortType", "");
+                            XmlElement portType = xmlDoc.CreateElement("", "PortType", "");
                             // Instance ports are always written with type "bit", whatever type the
                             // module declares.
-                            XmlText photoText2 = xmlDoc.CreateTextNode("bit");
-                            photo2.AppendChild(photoText2);
+                            XmlText portTypeText = xmlDoc.CreateTextNode("bit");
+                            portType.AppendChild(portTypeText);
 
-                            port.AppendChild(photo);
-                            port.AppendChild(photo1);
-                            port.AppendChild(photo2);
+                            port.AppendChild(portName);
+                            port.AppendChild(portMode);
+                            port.AppendChild(portType);
 
 
                             ports.AppendChild(port);
@@ -597,21 +597,21 @@ namespace SystemC2XML
                             port.SetAttribute("width", "", "-1");
                             port.SetAttribute("height", "", "-1");
 
-                            XmlElement photo = xmlDoc.CreateElement("", "PortName", "");
-                            XmlText photoText = xmlDoc.CreateTextNode(instancie[j].oPorts[z]);
-                            photo.AppendChild(photoText);
+                            XmlElement portName = xmlDoc.CreateElement("", "PortName", "");
+                            XmlText portNameText = xmlDoc.CreateTextNode(instancie[j].oPorts[z]);
+                            portName.AppendChild(portNameText);
 
-                            XmlElement photo1 = xmlDoc.CreateElement("", "PortMode", "");
-                            XmlText photoText1 = xmlDoc.CreateTextNode("OUT");
-                            photo1.AppendChild(photoText1);
+                            XmlElement portMode = xmlDoc.CreateElement("", "PortMode", "");
+                            XmlText portModeText = xmlDoc.CreateTextNode("OUT");
+                            portMode.AppendChild(portModeText);
 
-                            XmlElement photo2 = xmlDoc.CreateElement("", "PortType", "");
-                            XmlText photoText2 = xmlDoc.CreateTextNode("bit");
-                            photo2.AppendChild(photoText2);
+                            XmlElement portType = xmlDoc.CreateElement("", "PortType", "");
+                            XmlText portTypeText = xmlDoc.CreateTextNode("bit");
+                            portType.AppendChild(portTypeText);
 
-                            port.AppendChild(photo);
-                            port.AppendChild(photo1);
-                            port.AppendChild(photo2);
+                            port.AppendChild(portName);
+                            port.AppendChild(portMode);
+                            port.AppendChild(portType);
 
 
                             ports.AppendChild(port);
@@ -665,10 +665,10 @@ namespace SystemC2XML
                         }
 
                         // '<PortFrom InstanceEntityName="" portName="port" />'
-                        XmlElement photoFrom = xmlDoc.CreateElement("", "PortFrom", "");
-                        photoFrom.SetAttribute("InstanceEntityName", "", upInstanceName);
-                        photoFrom.SetAttribute("portName", "", upPortName);
-                        vhdlcon.AppendChild(photoFrom);
+                        XmlElement portFrom = xmlDoc.CreateElement("", "PortFrom", "");
+                        portFrom.SetAttribute("InstanceEntityName", "", upInstanceName);
+                        portFrom.SetAttribute("portName", "", upPortName);
+                        vhdlcon.AppendChild(portFrom);
 
                         //rozdelenie toho z iPortu na instanciu a na port.
                         upInstanceName = "";
@@ -681,10 +681,10 @@ namespace SystemC2XML
                         }
 
                         // '<PortTo InstanceEntityName="" portName="port" />'
-                        XmlElement photoTo = xmlDoc.CreateElement("", "PortTo", "");
-                        photoTo.SetAttribute("InstanceEntityName", "", upInstanceName);
-                        photoTo.SetAttribute("portName", "", upPortName);
-                        vhdlcon.AppendChild(photoTo);
+                        XmlElement portTo = xmlDoc.CreateElement("", "PortTo", "");
+                        portTo.SetAttribute("InstanceEntityName", "", upInstanceName);
+                        portTo.SetAttribute("portName", "", upPortName);
+                        vhdlcon.AppendChild(portTo);
 
                         // '<Points />'
                         XmlElement points = xmlDoc.CreateElement("", "Points", "");
@@ -705,7 +705,7 @@ namespace SystemC2XML
             }
 
             // '</Architectures>'
-            root.AppendChild(e1);
+            root.AppendChild(architectures);
 
             // The whole XML is also written to standard output.
             System.Console.WriteLine(xmlDoc.InnerXml);
