@@ -90,17 +90,17 @@ namespace SystemC2XML
                 {
                     //filter based on type
                     //type se zisti ako substring medzi <..>;
-                    string str = input.Substring(input.IndexOf("sc_in"), input.IndexOf(";", input.IndexOf("sc_in")) - input.IndexOf("sc_in") + 1);
+                    string declaration = input.Substring(input.IndexOf("sc_in"), input.IndexOf(";", input.IndexOf("sc_in")) - input.IndexOf("sc_in") + 1);
                     // The type is the text between the first "<" and the last ">" of the
                     // declaration, so nested templates stay whole: "sc_in<sc_uint<8> > a, b;"
                     // gives type "sc_uint<8> ".
-                    string str1 = str.Substring(str.IndexOf("<") + 1, str.LastIndexOf(">") - str.IndexOf("<") - 1);
+                    string portType = declaration.Substring(declaration.IndexOf("<") + 1, declaration.LastIndexOf(">") - declaration.IndexOf("<") - 1);
 
                     // The names are between the last ">" and the ";", split on spaces and commas;
                     // empty pieces from repeated separators are skipped below.
-                    string str2 = str.Substring(str.LastIndexOf(">") + 1, str.IndexOf(";") - str.LastIndexOf(">") - 1);
-                    string[] array = str2.Split(' ', ',');
-                    foreach (string item in array)
+                    string nameList = declaration.Substring(declaration.LastIndexOf(">") + 1, declaration.IndexOf(";") - declaration.LastIndexOf(">") - 1);
+                    string[] portNames = nameList.Split(' ', ',');
+                    foreach (string item in portNames)
                     {
                         if (!item.Equals(""))
                         {
@@ -108,7 +108,7 @@ namespace SystemC2XML
                             // types is shared by inputs, outputs and inouts and typy is never
                             // reset, so its order is all inputs, then all outputs, then all
                             // inouts. createXML depends on this order when it walks type[k].
-                            types[typy] = str1;
+                            types[typy] = portType;
                             porty++;
                             typy++;
                         }
@@ -116,7 +116,7 @@ namespace SystemC2XML
 
                     // Removes the declaration up to and including its ";" so the while condition
                     // moves on to the next sc_in; declarations before it stay for the loops below.
-                    input = input.Remove(input.IndexOf("sc_in"), str.Length);
+                    input = input.Remove(input.IndexOf("sc_in"), declaration.Length);
                 }
 
                 module[i].iPorts = new string[porty];
@@ -132,23 +132,23 @@ namespace SystemC2XML
                 while (input.IndexOf("sc_out") != -1)
                 {
                     //filter based on type
-                    string str = input.Substring(input.IndexOf("sc_out"), input.IndexOf(";", input.IndexOf("sc_out")) - input.IndexOf("sc_out") + 1);
-                    string str1 = str.Substring(str.IndexOf("<") + 1, str.LastIndexOf(">") - str.IndexOf("<") - 1);
+                    string declaration = input.Substring(input.IndexOf("sc_out"), input.IndexOf(";", input.IndexOf("sc_out")) - input.IndexOf("sc_out") + 1);
+                    string portType = declaration.Substring(declaration.IndexOf("<") + 1, declaration.LastIndexOf(">") - declaration.IndexOf("<") - 1);
 
-                    string str2 = str.Substring(str.LastIndexOf(">") + 1, str.IndexOf(";") - str.LastIndexOf(">") - 1);
-                    string[] array = str2.Split(' ', ',');
-                    foreach (string item in array)
+                    string nameList = declaration.Substring(declaration.LastIndexOf(">") + 1, declaration.IndexOf(";") - declaration.LastIndexOf(">") - 1);
+                    string[] portNames = nameList.Split(' ', ',');
+                    foreach (string item in portNames)
                     {
                         if (!item.Equals(""))
                         {
                             ports2[porty] = item;
-                            types[typy] = str1;
+                            types[typy] = portType;
                             porty++;
                             typy++;
                         }
                     }
 
-                    input = input.Remove(input.IndexOf("sc_out"), str.Length);
+                    input = input.Remove(input.IndexOf("sc_out"), declaration.Length);
                 }
 
                 module[i].oPorts = new string[porty];
@@ -162,23 +162,23 @@ namespace SystemC2XML
                 while (input.IndexOf("sc_inout") != -1)
                 {
                     //filter based on type
-                    string str = input.Substring(input.IndexOf("sc_inout"), input.IndexOf(";", input.IndexOf("sc_inout")) - input.IndexOf("sc_inout") + 1);
-                    string str1 = str.Substring(str.IndexOf("<") + 1, str.LastIndexOf(">") - str.IndexOf("<") - 1);
+                    string declaration = input.Substring(input.IndexOf("sc_inout"), input.IndexOf(";", input.IndexOf("sc_inout")) - input.IndexOf("sc_inout") + 1);
+                    string portType = declaration.Substring(declaration.IndexOf("<") + 1, declaration.LastIndexOf(">") - declaration.IndexOf("<") - 1);
 
-                    string str2 = str.Substring(str.LastIndexOf(">") + 1, str.IndexOf(";") - str.LastIndexOf(">") - 1);
-                    string[] array = str2.Split(' ', ',');
-                    foreach (string item in array)
+                    string nameList = declaration.Substring(declaration.LastIndexOf(">") + 1, declaration.IndexOf(";") - declaration.LastIndexOf(">") - 1);
+                    string[] portNames = nameList.Split(' ', ',');
+                    foreach (string item in portNames)
                     {
                         if (!item.Equals(""))
                         {
                             ports3[porty] = item;
-                            types[typy] = str1;
+                            types[typy] = portType;
                             porty++;
                             typy++;
                         }
                     }
                     
-                    input = input.Remove(input.IndexOf("sc_inout"), str.Length);
+                    input = input.Remove(input.IndexOf("sc_inout"), declaration.Length);
                 }
 
                 module[i].ioPorts = new string[porty];
@@ -226,19 +226,19 @@ namespace SystemC2XML
                 // start.
                 input = input.Substring(input.IndexOf("sc_signal"), input.Length - input.IndexOf("sc_signal"));
 
-                string str = input.Substring(input.IndexOf("sc_signal") + "sc_signal".Length, input.IndexOf(";") - input.IndexOf("sc_signal") - "sc_signal".Length);
+                string declaration = input.Substring(input.IndexOf("sc_signal") + "sc_signal".Length, input.IndexOf(";") - input.IndexOf("sc_signal") - "sc_signal".Length);
                 // The signal type is the text between the first "<" and the last ">" with spaces
                 // removed: "sc_signal<sc_uint<8> > s1, s2;" gives "sc_uint<8>" for both s1 and s2.
-                string str1 = str.Substring(str.IndexOf("<") + 1, str.LastIndexOf(">") - str.IndexOf("<") - 1).Replace(" ", string.Empty);
-                string str2 = str.Substring(str.LastIndexOf(">") + 1, str.Length - str.LastIndexOf(">") - 1);
-                string[] array = str2.Split(' ', ',');
+                string signalType = declaration.Substring(declaration.IndexOf("<") + 1, declaration.LastIndexOf(">") - declaration.IndexOf("<") - 1).Replace(" ", string.Empty);
+                string nameList = declaration.Substring(declaration.LastIndexOf(">") + 1, declaration.Length - declaration.LastIndexOf(">") - 1);
+                string[] signalNames = nameList.Split(' ', ',');
 
-                foreach (string item in array)
+                foreach (string item in signalNames)
                 {
                     if (!item.Equals(""))
                     {
                         names[signalCount] = item;
-                        types2[signalCount] = str1;
+                        types2[signalCount] = signalType;
                         signalCount++;
                     }
                 }
@@ -308,8 +308,8 @@ namespace SystemC2XML
                     // The slice runs from the end of the name up to the first ";" after it.
                     deklaracie = deklaracie.Substring(deklaracie.IndexOf(module[i].name) + module[i].name.Length, deklaracie.IndexOf(";") - deklaracie.IndexOf(module[i].name) - module[i].name.Length);
 
-                    string[] array = deklaracie.Split(' ', '(');
-                    foreach (string item in array)
+                    string[] words = deklaracie.Split(' ', '(');
+                    foreach (string item in words)
                     {
                         if (!item.Equals(""))
                         {
@@ -659,9 +659,9 @@ namespace SystemC2XML
                         // the port, so "a1.out" gives "a1" and "out". An unset end is written as
                         // empty attributes.
                         if (signal[j].oPort != null){
-                            string[] array = signal[j].oPort.Split('.');
-                            upInstanceName = array[0];
-                            upPortName = array[1];
+                            string[] instanceAndPort = signal[j].oPort.Split('.');
+                            upInstanceName = instanceAndPort[0];
+                            upPortName = instanceAndPort[1];
                         }
 
                         // '<PortFrom InstanceEntityName="" portName="port" />'
@@ -675,9 +675,9 @@ namespace SystemC2XML
                         upPortName = "";
                         if (signal[j].iPort != null)
                         {
-                            string[] array = signal[j].iPort.Split('.');
-                            upInstanceName = array[0];
-                            upPortName = array[1];
+                            string[] instanceAndPort = signal[j].iPort.Split('.');
+                            upInstanceName = instanceAndPort[0];
+                            upPortName = instanceAndPort[1];
                         }
 
                         // '<PortTo InstanceEntityName="" portName="port" />'
