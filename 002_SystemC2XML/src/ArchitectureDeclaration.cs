@@ -402,11 +402,11 @@ namespace SystemC2XML
                             // declaration order. A port map with more associations than ports
                             // throws.
                             p = Instances[a].EntityInstance.Ports[i];
-                            int pxxa = -1;
+                            int pin = -1;
                             if (p.Direction != portDirection.IN)
                             {
-                                if (tmprng != "" && !Int32.TryParse(tmprng.Replace("(", "").Replace(")", ""), out pxxa)) pxxa = -1;
-                                portvalues.Add(tmpstr, pxxa, " " + Instances[a].InstanceName + "." + p.Name + " ");
+                                if (tmprng != "" && !Int32.TryParse(tmprng.Replace("(", "").Replace(")", ""), out pin)) pin = -1;
+                                portvalues.Add(tmpstr, pin, " " + Instances[a].InstanceName + "." + p.Name + " ");
                                     String repl = "";
             if(Instances[a].ArchitectureInstance != null) repl = Instances[a].ArchitectureInstance.opv.GetValueOf(p.Name, -1);
             if (repl.Trim() != "")
@@ -472,7 +472,7 @@ namespace SystemC2XML
                             }
                             else
                             {
-                                portvalues.Add(Instances[a].InstanceName + "." + p.Name, pxxa, " " + tmpstr + UpravRangeName(tmprng) + " ");
+                                portvalues.Add(Instances[a].InstanceName + "." + p.Name, pin, " " + tmpstr + UpravRangeName(tmprng) + " ");
                             }
                         }
                         // The actual is looked up among this architecture's signals by name and
@@ -594,7 +594,7 @@ namespace SystemC2XML
             // Each conditional signal assignment tree is read with child 0 as the target and child
             // 2 as the source expression. ToMyString2 is used for the full expression, while
             // ToMyString gives the name used for lookup.
-            foreach (ITree portmap in ConditionalSignalAssigments)
+            foreach (ITree assignment in ConditionalSignalAssigments)
             {
                 String tmpstr1 = "", tmprng1 = ""; // pomocne premenne
                 String tmpstr2 = "", tmprng2 = ""; // pomocne premenne
@@ -605,15 +605,15 @@ namespace SystemC2XML
                 int sid1 = -1;
                 int sid2 = -1;
                 
-            tmpstr1 = portmap.GetChild(0).ToMyString();
+            tmpstr1 = assignment.GetChild(0).ToMyString();
             tmprng1 = SystemCToXML.ExtractRangeName(ref tmpstr1);
-            tmpstr2 = portmap.GetChild(2).ToMyString();
+            tmpstr2 = assignment.GetChild(2).ToMyString();
             tmprng2 = SystemCToXML.ExtractRangeName(ref tmpstr2);
-            int xx = -1;
-            if (tmprng1 != "" && !Int32.TryParse(tmprng1.Replace("(", "").Replace(")", ""), out xx)) xx = -1;
+            int pin = -1;
+            if (tmprng1 != "" && !Int32.TryParse(tmprng1.Replace("(", "").Replace(")", ""), out pin)) pin = -1;
             // The raw expression is stored as the target's value before the target is resolved, so
             // the assignment is kept even when the target is neither a signal nor a port.
-            portvalues.Add(tmpstr1, xx, " "+portmap.GetChild(2).ToMyString2());
+            portvalues.Add(tmpstr1, pin, " "+assignment.GetChild(2).ToMyString2());
                     for (int j = 0; j < Signals.Count; j++)
                     {
                         if (String.Compare(Signals[j].Name, tmpstr1, true) == 0)
@@ -650,12 +650,12 @@ namespace SystemC2XML
                             // A port value goes through setValue when the architecture has
                             // instances and through setBValue when it has none. Pin 0 is used when
                             // the target has no range.
-                            if(IsStructure) c1.Port.setValue(portmap.GetChild(2).ToMyString2(), 0);
-                        else c1.Port.setBValue(portmap.GetChild(2).ToMyString2(), 0);
+                            if(IsStructure) c1.Port.setValue(assignment.GetChild(2).ToMyString2(), 0);
+                        else c1.Port.setBValue(assignment.GetChild(2).ToMyString2(), 0);
                         }
                                         else {
-                            if(IsStructure) c1.Port.setValue(portmap.GetChild(2).ToMyString2(), xx);
-                            else c1.Port.setBValue(portmap.GetChild(2).ToMyString2(), xx);
+                            if(IsStructure) c1.Port.setValue(assignment.GetChild(2).ToMyString2(), pin);
+                            else c1.Port.setBValue(assignment.GetChild(2).ToMyString2(), pin);
                         }
                                         break;
                                     }
@@ -670,8 +670,8 @@ namespace SystemC2XML
                                 c1.RangeName = tmprng1;
 
                         if (tmprng1 != "") {
-                            if(IsStructure) c1.Port.setValue(portmap.GetChild(2).ToMyString2(), xx);
-                            else c1.Port.setBValue(portmap.GetChild(2).ToMyString2(), xx);
+                            if(IsStructure) c1.Port.setValue(assignment.GetChild(2).ToMyString2(), pin);
+                            else c1.Port.setBValue(assignment.GetChild(2).ToMyString2(), pin);
                         }
                             }
                     }
