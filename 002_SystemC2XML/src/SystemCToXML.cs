@@ -20,11 +20,11 @@ namespace SystemC2XML
         signal[] signal;
         module[] instanciek;
 
-        public void AddDesignItem(string filename, string libname, string vhdlcode)
+        public void AddDesignItem(string filename, string libname, string systemCCode)
         {
             Designitem item = new Designitem();
             item.LibraryName = libname;
-            item.SystemCCode = vhdlcode;
+            item.SystemCCode = systemCCode;
             item.FileName = filename;
 
             designItems.Add(item);
