@@ -327,12 +327,12 @@ namespace Verilog2XML
                 {
                     if (instance_index == 0)
                     {
-                        temporary_buffer += this.module[cycle_index].iPorts[0].ToString();
+                        temporary_buffer += this.module[cycle_index].iPorts[0];
                         this.module[cycle_index].iPorts.RemoveAt(0);
                     }
                     else
                     {
-                        temporary_buffer = temporary_buffer + "," + this.module[cycle_index].iPorts[0].ToString();
+                        temporary_buffer = temporary_buffer + "," + this.module[cycle_index].iPorts[0];
                         this.module[cycle_index].iPorts.RemoveAt(0);
                         
                     }
@@ -375,12 +375,12 @@ namespace Verilog2XML
                 {
                     if (instance_index == 0)
                     {
-                        temporary_buffer += this.module[cycle_index].oPorts[0].ToString();
+                        temporary_buffer += this.module[cycle_index].oPorts[0];
                         this.module[cycle_index].oPorts.RemoveAt(0);
                     }
                     else
                     {
-                        temporary_buffer = temporary_buffer + "," + this.module[cycle_index].oPorts[0].ToString();
+                        temporary_buffer = temporary_buffer + "," + this.module[cycle_index].oPorts[0];
                         this.module[cycle_index].oPorts.RemoveAt(0);
                     }
                 }
@@ -406,13 +406,13 @@ namespace Verilog2XML
                 }
                 
                // Instances are only decoded for modules with layer above 1.
-               b= Convert.ToInt32(this.module[cycle_index].layer.ToString());
+               b= this.module[cycle_index].layer;
                if (b > 1)
                {
                    //DOPLNIME INSTANCE
                    for (instance_index = 0; instance_index < this.module[cycle_index].instance.Count; instance_index++)
                    {
-                       temporary_string = this.module[cycle_index].instance[instance_index].ToString();
+                       temporary_string = this.module[cycle_index].instance[instance_index];
                        this.module[cycle_index].instances.Add(new instancee());
                        // The instance type is the text before the first space, so "adder u1(...)"
                        // gives type "adder"; with no space, o is -1 and Substring throws.
@@ -552,11 +552,11 @@ namespace Verilog2XML
 
                         // A constant 1 or 0 wired to an instance port is added as an extra input
                         // port of the enclosing module.
-                        if (this.module[cycle_index].instances[instance_index].iPorts[temp_index].ToString().Equals("1"))
+                        if (this.module[cycle_index].instances[instance_index].iPorts[temp_index].Equals("1"))
                         {
                             this.module[cycle_index].iPorts.Add("1");
                         }
-                        if (this.module[cycle_index].instances[instance_index].iPorts[temp_index].ToString().Equals("0"))
+                        if (this.module[cycle_index].instances[instance_index].iPorts[temp_index].Equals("0"))
                         {
                             this.module[cycle_index].iPorts.Add("0");
                         }
@@ -565,11 +565,11 @@ namespace Verilog2XML
                     for (int temp_index = 0; temp_index < this.module[cycle_index].instances[instance_index].oPorts.Count; temp_index++)
                     {
 
-                        if (this.module[cycle_index].instances[instance_index].oPorts[temp_index].ToString().Equals("1"))
+                        if (this.module[cycle_index].instances[instance_index].oPorts[temp_index].Equals("1"))
                         {
                             this.module[cycle_index].iPorts.Add("1");
                         }
-                        if (this.module[cycle_index].instances[instance_index].oPorts[temp_index].ToString().Equals("0"))
+                        if (this.module[cycle_index].instances[instance_index].oPorts[temp_index].Equals("0"))
                         {
                             this.module[cycle_index].iPorts.Add("0");
                         }
@@ -606,10 +606,10 @@ namespace Verilog2XML
             {
                 ArchitectureTag.SetAttribute("IsStructure", "", "False");
             }
-            ArchitectureTag.SetAttribute("ArchitectureName","",this.module[i].name.ToString());
+            ArchitectureTag.SetAttribute("ArchitectureName","",this.module[i].name);
             ArchitectureTag.SetAttribute("ArchitectureLibraryName","","");
             ArchitectureTag.SetAttribute("ArchitecturePackageName","","");
-            ArchitectureTag.SetAttribute("EntityName","",this.module[i].name.ToString());
+            ArchitectureTag.SetAttribute("EntityName","",this.module[i].name);
             ArchitectureTag.SetAttribute("EntityLibraryName","","");
             ArchitectureTag.SetAttribute("EntityPackageName","","");
             VHDLPortsTag = xmlDoc.CreateElement("VHDLPorts");
@@ -626,7 +626,7 @@ namespace Verilog2XML
                 Port.SetAttribute("width", "", "-1");
                 Port.SetAttribute("height", "", "10");
                 PortName= xmlDoc.CreateElement("PortName");
-                text =   xmlDoc.CreateTextNode(this.module[i].iPorts[j].ToString());
+                text =   xmlDoc.CreateTextNode(this.module[i].iPorts[j]);
                 PortName.AppendChild(text);
                 PortMode = xmlDoc.CreateElement("PortMode");
                 text2 =   xmlDoc.CreateTextNode("IN");
@@ -648,7 +648,7 @@ namespace Verilog2XML
                 Port.SetAttribute("width", "", "-1");
                 Port.SetAttribute("height", "", "10");
                 PortName = xmlDoc.CreateElement("PortName");
-                text =   xmlDoc.CreateTextNode(this.module[i].oPorts[j].ToString());
+                text =   xmlDoc.CreateTextNode(this.module[i].oPorts[j]);
                 PortName.AppendChild(text);
                 PortMode = xmlDoc.CreateElement("PortMode");
                 text2 =   xmlDoc.CreateTextNode("OUT");
@@ -664,7 +664,7 @@ namespace Verilog2XML
             int cnn = 0;
             // VHDLInstancesTag and VHDLConnectionsTag are created only here, so they are appended
             // only inside this branch.
-            if (Convert.ToInt32(this.module[i].layer.ToString()) > 1)
+            if (this.module[i].layer > 1)
             {
                 VHDLInstancesTag = xmlDoc.CreateElement("VHDLInstances");
                 for (int j = 0; j < this.module[i].instances.Count; j++)
@@ -702,7 +702,7 @@ namespace Verilog2XML
                                 Port.SetAttribute("width", "", "-1");
                                 Port.SetAttribute("height", "", "-1");
                                 PortName = xmlDoc.CreateElement("PortName");
-                                text =  xmlDoc.CreateTextNode(this.module[k].iPorts[l].ToString());
+                                text =  xmlDoc.CreateTextNode(this.module[k].iPorts[l]);
                                 PortName.AppendChild(text);
                                 PortMode = xmlDoc.CreateElement("PortMode");
                                 text2 =   xmlDoc.CreateTextNode("IN");
@@ -725,7 +725,7 @@ namespace Verilog2XML
                                 Port.SetAttribute("width", "", "-1");
                                 Port.SetAttribute("height", "", "-1");
                                 PortName = xmlDoc.CreateElement("PortName");
-                                text =  xmlDoc.CreateTextNode(this.module[k].oPorts[l].ToString());
+                                text =  xmlDoc.CreateTextNode(this.module[k].oPorts[l]);
                                 PortName.AppendChild(text);
                                 PortMode = xmlDoc.CreateElement("PortMode");
                                 text2 =   xmlDoc.CreateTextNode("OUT");
@@ -759,9 +759,9 @@ namespace Verilog2XML
                     {
                         for (int l = 0; l < this.module[j].instances[k].iPorts.Count; l++)
                         {
-                            string output = this.module[j].instances[k].iPorts[l].ToString();
-                            string typeOfInstance = this.module[j].instances[k].type.ToString();
-                            string nameOfInstance = this.module[j].instances[k].name.ToString();
+                            string output = this.module[j].instances[k].iPorts[l];
+                            string typeOfInstance = this.module[j].instances[k].type;
+                            string nameOfInstance = this.module[j].instances[k].name;
                             // Empty connections are skipped; they stay in the list so that l
                             // keeps matching the port index of the instance's module.
                             if (output == "") continue;
@@ -772,7 +772,7 @@ namespace Verilog2XML
                             {
                                 for (int p = 0; p < this.module[j].instances[c].oPorts.Count; p++)
                                 {
-                                    string input = this.module[j].instances[c].oPorts[p].ToString();
+                                    string input = this.module[j].instances[c].oPorts[p];
                                     // A connection is made wherever an instance output signal has
                                     // the same name as another instance's input signal; p and l
                                     // index the instance lists and are reused as port indexes of
@@ -781,8 +781,8 @@ namespace Verilog2XML
                                     {
                                         VHDLConnection = xmlDoc.CreateElement("VHDLConnection");
                                         VHDLConnection.SetAttribute("Name","",output);
-                                        string instance2 = this.module[j].instances[c].type.ToString();
-                                        string nameOfInstance2 = this.module[j].instances[c].name.ToString();
+                                        string instance2 = this.module[j].instances[c].type;
+                                        string nameOfInstance2 = this.module[j].instances[c].name;
                                         for (int temp = 0; temp < moduleCount; temp++)
                                         {
                                             if (this.module[temp].name.Equals(instance2))
@@ -790,7 +790,7 @@ namespace Verilog2XML
 
                                                 PortFrom = xmlDoc.CreateElement("PortFrom");
                                                 PortFrom.SetAttribute("InstanceEntityName","",nameOfInstance2);
-                                                PortFrom.SetAttribute("portName","",this.module[temp].oPorts[p].ToString());
+                                                PortFrom.SetAttribute("portName","",this.module[temp].oPorts[p]);
                                                 VHDLConnection.AppendChild(PortFrom);
                                                 break;
                                             }
@@ -802,7 +802,7 @@ namespace Verilog2XML
                                             {
                                                 PortTo = xmlDoc.CreateElement("PortTo");
                                                 PortTo.SetAttribute("InstanceEntityName","",nameOfInstance);
-                                                PortTo.SetAttribute("portName","",this.module[temp].iPorts[l].ToString());
+                                                PortTo.SetAttribute("portName","",this.module[temp].iPorts[l]);
                                                 VHDLConnection.AppendChild(PortTo);
                                                 break;
                                             }
@@ -822,8 +822,8 @@ namespace Verilog2XML
                 
                 for (int j = 0; j < this.module[i].iPorts.Count; j++)
                 {
-                    string valueOfport = this.module[i].iPorts[j].ToString();
-                    string temp=this.module[i].iPorts[j].ToString();
+                    string valueOfport = this.module[i].iPorts[j];
+                    string temp=this.module[i].iPorts[j];
                     // Ranges like "[3:0]" are removed before matching, so a bus port matches its
                     // signal name with or without a range.
                     int index=valueOfport.IndexOf("[");
@@ -856,11 +856,11 @@ namespace Verilog2XML
                             }
                             if (value == valueOfport)
                             {
-                                string instance2 = this.module[i].instances[k].type.ToString();
-                                string nameOfInstance2 = this.module[i].instances[k].name.ToString();
+                                string instance2 = this.module[i].instances[k].type;
+                                string nameOfInstance2 = this.module[i].instances[k].name;
                                 for (int typeIndex = 0; typeIndex < moduleCount; typeIndex++)
                                 {
-                                    string element = this.module[typeIndex].name.ToString();
+                                    string element = this.module[typeIndex].name;
                                     if (element == instance2)
                                     {
                                         VHDLConnection = xmlDoc.CreateElement("VHDLConnection");
@@ -871,7 +871,7 @@ namespace Verilog2XML
                                         VHDLConnection.AppendChild(PortFrom);
                                         PortTo = xmlDoc.CreateElement("PortTo");
                                         PortTo.SetAttribute("InstanceEntityName","",nameOfInstance2);
-                                        PortTo.SetAttribute("portName","",this.module[typeIndex].iPorts[l].ToString());
+                                        PortTo.SetAttribute("portName","",this.module[typeIndex].iPorts[l]);
                                         VHDLConnection.AppendChild(PortTo);
                                         points = xmlDoc.CreateElement("Points");
                                         VHDLConnection.AppendChild(points);
@@ -887,8 +887,8 @@ namespace Verilog2XML
                 }
                 for (int j = 0; j < this.module[i].oPorts.Count; j++)
                 {
-                    string valueOfport = this.module[i].oPorts[j].ToString();
-                    string temp = this.module[i].oPorts[j].ToString();
+                    string valueOfport = this.module[i].oPorts[j];
+                    string temp = this.module[i].oPorts[j];
                     int index=valueOfport.IndexOf("[");
                     if (-1 != index)
                     {
@@ -920,18 +920,18 @@ namespace Verilog2XML
                             }
                             if (output == valueOfport)
                             {
-                                string instance2 = this.module[i].instances[k].type.ToString();
-                                string nameOfInstance2 = this.module[i].instances[k].name.ToString();
+                                string instance2 = this.module[i].instances[k].type;
+                                string nameOfInstance2 = this.module[i].instances[k].name;
                                 for (int typeIndex = 0; typeIndex < moduleCount; typeIndex++)
                                 {
-                                    string element = this.module[typeIndex].name.ToString();
+                                    string element = this.module[typeIndex].name;
                                     if (element == instance2)
                                     {
                                         VHDLConnection = xmlDoc.CreateElement("VHDLConnection");
                                         VHDLConnection.SetAttribute("Name","","");
                                         PortFrom = xmlDoc.CreateElement("PortFrom");
                                         PortFrom.SetAttribute("InstanceEntityName","",nameOfInstance2);
-                                        PortFrom.SetAttribute("portName","",this.module[typeIndex].oPorts[l].ToString());
+                                        PortFrom.SetAttribute("portName","",this.module[typeIndex].oPorts[l]);
                                         VHDLConnection.AppendChild(PortFrom);
                                         PortTo = xmlDoc.CreateElement("PortTo");
                                         PortTo.SetAttribute("InstanceEntityName","","");
