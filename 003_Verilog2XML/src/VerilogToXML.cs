@@ -302,7 +302,6 @@ namespace Verilog2XML
             int u;
             int o;
             string temporary_string;
-            int b;
              while (cycle_index < moduleCount)
             {
                 int length;
@@ -406,8 +405,7 @@ namespace Verilog2XML
                 }
                 
                // Instances are only decoded for modules with layer above 1.
-               b= this.module[cycle_index].layer;
-               if (b > 1)
+               if (this.module[cycle_index].layer > 1)
                {
                    //DOPLNIME INSTANCE
                    for (instance_index = 0; instance_index < this.module[cycle_index].instance.Count; instance_index++)
@@ -491,11 +489,9 @@ namespace Verilog2XML
                        
                        while(temp_count<length_of_portsOUT)
                        {
-                           int validate;
-                      
                            // The last output, or one with no further comma, ends at ")" instead of
                            // ",".
-                           if (length_of_portsOUT==1 || (validate=temporary_string.IndexOf(","))==-1) 
+                           if (length_of_portsOUT==1 || temporary_string.IndexOf(",")==-1)
                            {
                                o = temporary_string.IndexOf(")");
                            int point_index = temporary_string.IndexOf(".");
@@ -594,7 +590,7 @@ namespace Verilog2XML
             XmlElement projectTag = xmlDoc.DocumentElement;
             XmlElement VHDLArchitectures = xmlDoc.CreateElement("Architectures");
             XmlElement ArchitectureTag, VHDLPortsTag, Port, PortName, PortMode, PortType, VHDLConnectionsTag, VHDLConnection, PortFrom, PortTo, points, VHDLInstancesTag, instance, InstanceName, EntityName, ArchitectureName, VHDLPortsTag2;
-            XmlText text, text2, text3, text4;
+            XmlText text, text2, text3;
             for (int i = 0; i < moduleCount; i++)
             {
             ArchitectureTag = xmlDoc.CreateElement("Architecture");
@@ -661,7 +657,6 @@ namespace Verilog2XML
                 Port.AppendChild(PortType);
                 VHDLPortsTag.AppendChild(Port);
             }
-            int cnn = 0;
             // VHDLInstancesTag and VHDLConnectionsTag are created only here, so they are appended
             // only inside this branch.
             if (this.module[i].layer > 1)
@@ -714,7 +709,6 @@ namespace Verilog2XML
                                 Port.AppendChild(PortMode);
                                 Port.AppendChild(PortType);
                                 VHDLPortsTag2.AppendChild(Port);
-                                cnn++;
                             }
                             for (int l = 0; l < this.module[k].oPorts.Count; l++)
                             {
@@ -753,26 +747,24 @@ namespace Verilog2XML
                 VHDLConnectionsTag = xmlDoc.CreateElement("VHDLConnections");
                 if (this.module[i].layer > 1)
                 {
-                    int j = i;
-
-                    for (int k = 0; k < this.module[j].instances.Count; k++)
+                    for (int k = 0; k < this.module[i].instances.Count; k++)
                     {
-                        for (int l = 0; l < this.module[j].instances[k].iPorts.Count; l++)
+                        for (int l = 0; l < this.module[i].instances[k].iPorts.Count; l++)
                         {
-                            string output = this.module[j].instances[k].iPorts[l];
-                            string typeOfInstance = this.module[j].instances[k].type;
-                            string nameOfInstance = this.module[j].instances[k].name;
+                            string output = this.module[i].instances[k].iPorts[l];
+                            string typeOfInstance = this.module[i].instances[k].type;
+                            string nameOfInstance = this.module[i].instances[k].name;
                             // Empty connections are skipped; they stay in the list so that l
                             // keeps matching the port index of the instance's module.
                             if (output == "") continue;
 
                             else
                             {
-                            for (int c = 0; c < this.module[j].instances.Count; c++)
+                            for (int c = 0; c < this.module[i].instances.Count; c++)
                             {
-                                for (int p = 0; p < this.module[j].instances[c].oPorts.Count; p++)
+                                for (int p = 0; p < this.module[i].instances[c].oPorts.Count; p++)
                                 {
-                                    string input = this.module[j].instances[c].oPorts[p];
+                                    string input = this.module[i].instances[c].oPorts[p];
                                     // A connection is made wherever an instance output signal has
                                     // the same name as another instance's input signal; p and l
                                     // index the instance lists and are reused as port indexes of
@@ -781,8 +773,8 @@ namespace Verilog2XML
                                     {
                                         VHDLConnection = xmlDoc.CreateElement("VHDLConnection");
                                         VHDLConnection.SetAttribute("Name","",output);
-                                        string instance2 = this.module[j].instances[c].type;
-                                        string nameOfInstance2 = this.module[j].instances[c].name;
+                                        string instance2 = this.module[i].instances[c].type;
+                                        string nameOfInstance2 = this.module[i].instances[c].name;
                                         for (int temp = 0; temp < moduleCount; temp++)
                                         {
                                             if (this.module[temp].name.Equals(instance2))
@@ -847,7 +839,6 @@ namespace Verilog2XML
                         for (int l = 0; l < this.module[i].instances[k].iPorts.Count; l++)
                         {
                             string value = this.module[i].instances[k].iPorts[l];
-                            string value2 = value;
                             index = value.IndexOf("[");
                             if (-1 != index)
                             {
