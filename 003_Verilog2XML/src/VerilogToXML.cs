@@ -101,12 +101,12 @@ namespace Verilog2XML
                if (input.Equals("") || module_instance_vlastnosti == -1) break;
             
                 int moduleNamePosition = input.IndexOf("module") + ("module".Length +1);
-                int endModuleIndex = -1;
-                int nextModule_index = -1;
-                // nextModule_index is never -1 after adding the length, so a missing endmodule
+                int nextModuleIndex = -1;
+                int afterEndModuleIndex = -1;
+                // afterEndModuleIndex is never -1 after adding the length, so a missing endmodule
                 // gives "endmodule".Length - 1 and the search for the next module starts from
                 // there.
-                if (moduleNamePosition != -1) { nextModule_index = input.IndexOf("endmodule", moduleNamePosition) + "endmodule".Length; if (nextModule_index != -1) endModuleIndex = input.IndexOf("module", nextModule_index); }
+                if (moduleNamePosition != -1) { afterEndModuleIndex = input.IndexOf("endmodule", moduleNamePosition) + "endmodule".Length; if (afterEndModuleIndex != -1) nextModuleIndex = input.IndexOf("module", afterEndModuleIndex); }
 
 
                 // The module name is taken as everything between "module " and the first "(", so a
@@ -117,9 +117,9 @@ namespace Verilog2XML
                 // A module whose header reaches ";" before any "(" has no port list; when another
                 // module follows its endmodule, the text up to that next module is dropped and the
                 // header positions are recomputed.
-                if ((bracket_index < 0 || semicolon_index < bracket_index) && (semicolon_index!=-1 && endModuleIndex != -1 && endModuleIndex > nextModule_index))
+                if ((bracket_index < 0 || semicolon_index < bracket_index) && (semicolon_index!=-1 && nextModuleIndex != -1 && nextModuleIndex > afterEndModuleIndex))
                 {
-                    input = input.Remove(0, endModuleIndex);
+                    input = input.Remove(0, nextModuleIndex);
                     moduleNamePosition = input.IndexOf("module") + ("module".Length + 1);
                      bracket_index = input.IndexOf("(", moduleNamePosition);
                      semicolon_index = input.IndexOf(";", moduleNamePosition);
@@ -751,12 +751,12 @@ namespace Verilog2XML
                     {
                         for (int l = 0; l < this.module[i].instances[k].iPorts.Count; l++)
                         {
-                            string output = this.module[i].instances[k].iPorts[l];
+                            string inputSignal = this.module[i].instances[k].iPorts[l];
                             string typeOfInstance = this.module[i].instances[k].type;
                             string nameOfInstance = this.module[i].instances[k].name;
                             // Empty connections are skipped; they stay in the list so that l
                             // keeps matching the port index of the instance's module.
-                            if (output == "") continue;
+                            if (inputSignal == "") continue;
 
                             else
                             {
@@ -764,20 +764,20 @@ namespace Verilog2XML
                             {
                                 for (int p = 0; p < this.module[i].instances[c].oPorts.Count; p++)
                                 {
-                                    string input = this.module[i].instances[c].oPorts[p];
+                                    string outputSignal = this.module[i].instances[c].oPorts[p];
                                     // A connection is made wherever an instance output signal has
                                     // the same name as another instance's input signal; p and l
                                     // index the instance lists and are reused as port indexes of
                                     // the module types, which assumes the same order.
-                                    if (input == output)
+                                    if (outputSignal == inputSignal)
                                     {
                                         VHDLConnection = xmlDoc.CreateElement("VHDLConnection");
-                                        VHDLConnection.SetAttribute("Name","",output);
-                                        string instance2 = this.module[i].instances[c].type;
+                                        VHDLConnection.SetAttribute("Name","",inputSignal);
+                                        string typeOfInstance2 = this.module[i].instances[c].type;
                                         string nameOfInstance2 = this.module[i].instances[c].name;
                                         for (int temp = 0; temp < moduleCount; temp++)
                                         {
-                                            if (this.module[temp].name.Equals(instance2))
+                                            if (this.module[temp].name.Equals(typeOfInstance2))
                                             {
 
                                                 PortFrom = xmlDoc.CreateElement("PortFrom");
@@ -847,12 +847,12 @@ namespace Verilog2XML
                             }
                             if (value == valueOfport)
                             {
-                                string instance2 = this.module[i].instances[k].type;
+                                string typeOfInstance2 = this.module[i].instances[k].type;
                                 string nameOfInstance2 = this.module[i].instances[k].name;
                                 for (int typeIndex = 0; typeIndex < moduleCount; typeIndex++)
                                 {
                                     string element = this.module[typeIndex].name;
-                                    if (element == instance2)
+                                    if (element == typeOfInstance2)
                                     {
                                         VHDLConnection = xmlDoc.CreateElement("VHDLConnection");
                                         VHDLConnection.SetAttribute("Name","","");
@@ -911,12 +911,12 @@ namespace Verilog2XML
                             }
                             if (output == valueOfport)
                             {
-                                string instance2 = this.module[i].instances[k].type;
+                                string typeOfInstance2 = this.module[i].instances[k].type;
                                 string nameOfInstance2 = this.module[i].instances[k].name;
                                 for (int typeIndex = 0; typeIndex < moduleCount; typeIndex++)
                                 {
                                     string element = this.module[typeIndex].name;
-                                    if (element == instance2)
+                                    if (element == typeOfInstance2)
                                     {
                                         VHDLConnection = xmlDoc.CreateElement("VHDLConnection");
                                         VHDLConnection.SetAttribute("Name","","");
