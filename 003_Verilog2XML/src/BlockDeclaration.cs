@@ -37,7 +37,7 @@ namespace Verilog2XML
             {
                 // The setter strips qualifiers off the name: an entity keeps one prefix as its
                 // library, a component splits two, package first and then library from what
-                // remains. VerilogToXML.ParseName is not shown, so the exact split is left to it.
+                // remains, each split made by VerilogToXML.ParseName.
                 _Name = value.Trim();
                 if (this is EntityDeclaration)
                 {
