@@ -17,7 +17,7 @@ namespace Netron.GraphLib.Interfaces
 
 namespace Netron.GraphLib.Anchors
 {
-    // VHDLPort.2.cs imports this namespace; a namespace only exists in an assembly through a type.
+    // PortModes.cs imports this namespace; a namespace only exists in an assembly through a type.
     internal class AnchorsNamespace
     {
     }
