@@ -60,34 +60,34 @@ namespace VHDLShapesLibrary
         string progresstext = "";
 
 
-        public VHDLProject(Netron.GraphLib.UI.GraphControl pPaphControl)
+        public VHDLProject(Netron.GraphLib.UI.GraphControl pGraphControl)
         {
             mXDoc = new XmlDocument();
             mPathNav = this.mXDoc.CreateNavigator();
             mXMLNamespace = "";
-            mgraphControl = pPaphControl;
+            mgraphControl = pGraphControl;
         }
         /// <summary>
         /// The namespace is "", so elements are matched without a namespace.
         /// </summary>
-        public VHDLProject(string xml, Netron.GraphLib.UI.GraphControl pPaphControl)
+        public VHDLProject(string xml, Netron.GraphLib.UI.GraphControl pGraphControl)
         {
             mXDoc = new XmlDocument();
             mXDoc.LoadXml(xml);
             mPathNav = mXDoc.CreateNavigator();
             mXMLNamespace = "";
-            mgraphControl = pPaphControl;
+            mgraphControl = pGraphControl;
         }
         /// <summary>
         /// The namespace given here is used for every element lookup in the loaders.
         /// </summary>
-        public VHDLProject(string path, string xmlNameSpace, Netron.GraphLib.UI.GraphControl pPaphControl)
+        public VHDLProject(string path, string xmlNameSpace, Netron.GraphLib.UI.GraphControl pGraphControl)
         {
             mXDoc = new XmlDocument();
             mXDoc.Load(path);
             mPathNav = mXDoc.CreateNavigator();
             mXMLNamespace = xmlNameSpace;
-            mgraphControl = pPaphControl;
+            mgraphControl = pGraphControl;
         }
         public XmlDocument XDoc
         {

@@ -46,30 +46,30 @@ namespace VHDLShapesLibrary
         /// With this constructor the document is empty and the navigator sits on an empty root, so
         /// CreateDesign finds no Module until OpenDesignXML loads one; the namespace is "".
         /// </summary>
-        public VerilogProject(Netron.GraphLib.UI.GraphControl pPaphControl)
+        public VerilogProject(Netron.GraphLib.UI.GraphControl pGraphControl)
         {
             mXDoc = new XmlDocument();
             mPathNav = mXDoc.CreateNavigator();
             mXMLNamespace = "";
 
-            mgraphControl = pPaphControl;
+            mgraphControl = pGraphControl;
         }
-        public VerilogProject(string xml, Netron.GraphLib.UI.GraphControl pPaphControl)
+        public VerilogProject(string xml, Netron.GraphLib.UI.GraphControl pGraphControl)
         {
             mXDoc = new XmlDocument();
             mXDoc.LoadXml(xml);
             mPathNav = mXDoc.CreateNavigator();
             mXMLNamespace = "";
-            mgraphControl = pPaphControl;
+            mgraphControl = pGraphControl;
         }
 
-        public VerilogProject(string path, string xmlNameSpace, Netron.GraphLib.UI.GraphControl pPaphControl)
+        public VerilogProject(string path, string xmlNameSpace, Netron.GraphLib.UI.GraphControl pGraphControl)
         {
             mXDoc = new XmlDocument();
             mXDoc.Load(path);
             mPathNav = mXDoc.CreateNavigator();
             mXMLNamespace = xmlNameSpace;
-            mgraphControl = pPaphControl;
+            mgraphControl = pGraphControl;
         }
 
 
