@@ -516,9 +516,9 @@ namespace VHDLShapesLibrary
                                 }
                                 if (mPathNav.MoveToAttribute("pinlabel", ""))
                                 {
-                                    bool showpage = false;
-                                    Boolean.TryParse(mPathNav.Value, out showpage);
-                                    ((Netron.GraphLib.BasicShapes.TextLabel)newshape).PinLabel = showpage;
+                                    bool pinlabel = false;
+                                    Boolean.TryParse(mPathNav.Value, out pinlabel);
+                                    ((Netron.GraphLib.BasicShapes.TextLabel)newshape).PinLabel = pinlabel;
                                     mPathNav.MoveToParent();
                                 }
                             }

@@ -266,7 +266,7 @@ namespace VHDLShapesLibrary
 
                         //parse the colors
                         int r = 0;
-                        int h = 0;
+                        int g = 0;
                         int b = 0;
                         // The colour is "r,g,b", for example "255,128,0"; it must have at least
                         // three parts or the indexing throws.
@@ -274,9 +274,9 @@ namespace VHDLShapesLibrary
                         {
                             string[] col = mPathNav.Value.Split(new char[] { ',' });
                             int.TryParse(col[0], out r);
-                            int.TryParse(col[1], out h);
+                            int.TryParse(col[1], out g);
                             int.TryParse(col[2], out b);
-                            s.ShapeColor = Color.FromArgb(r, h, b);
+                            s.ShapeColor = Color.FromArgb(r, g, b);
                             mPathNav.MoveToParent();
                         }
 
@@ -284,9 +284,9 @@ namespace VHDLShapesLibrary
                         {
                             string[] col = mPathNav.Value.Split(new char[] { ',' });
                             int.TryParse(col[0], out r);
-                            int.TryParse(col[1], out h);
+                            int.TryParse(col[1], out g);
                             int.TryParse(col[2], out b);
-                            s.TextColor = Color.FromArgb(r, h, b);
+                            s.TextColor = Color.FromArgb(r, g, b);
                             mPathNav.MoveToParent();
                         }
 
