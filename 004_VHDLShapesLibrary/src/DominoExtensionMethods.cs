@@ -125,9 +125,9 @@ namespace VHDLShapesLibrary
         /// <param name="PointF to">To.</param>
         /// <param name="List<Connection> conOK">List of already created connections.</param>
         /// <param name="Connection con">Connection.</param>
-        /// <param name="int hmm"></param>
+        /// <param name="int leg">1 for the leg at the From end, 2 for the leg at the To end.</param>
         /// <returns>bool</returns>
-        private bool CanAddPoint(PointF from, PointF to, List<Connection> conOK, Connection con, int hmm) //true = ok, false = no ok
+        private bool CanAddPoint(PointF from, PointF to, List<Connection> conOK, Connection con, int leg) //true = ok, false = no ok
         {
             // Only vertical segments are tested; any horizontal or diagonal pair is accepted
             // without checking.
