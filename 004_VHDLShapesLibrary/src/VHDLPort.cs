@@ -100,12 +100,12 @@ namespace VHDLShapesLibrary
 			set 
 			{
 				//left
-				if(((int)value & 1) == 1)
+				if((value & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left)
 				{
 					if(PortConnector != null)
 					{
 						PortConnector.ConnectorLocation = ConnectorLocation.LEFT;
-						if(((int)ParentAnchor & 4) == 4 || ((int)ParentAnchor & 8) == 8)
+						if((ParentAnchor & ShapeSinkerAnchoring.Top) == ShapeSinkerAnchoring.Top || (ParentAnchor & ShapeSinkerAnchoring.Bottom) == ShapeSinkerAnchoring.Bottom)
 						{
 							// Entering a left or right anchor from a top or bottom one swaps Width
 							// and Height in place by arithmetic, so a 10x20 port becomes 20x10.
@@ -119,12 +119,12 @@ namespace VHDLShapesLibrary
 				}
 				
 				//right
-				if(((int)value & 2) == 2)
+				if((value & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right)
 				{
 					if(PortConnector != null)
 					{
 						PortConnector.ConnectorLocation = ConnectorLocation.RIGHT;
-						if(((int)ParentAnchor & 4) == 4 || ((int)ParentAnchor & 8) == 8)
+						if((ParentAnchor & ShapeSinkerAnchoring.Top) == ShapeSinkerAnchoring.Top || (ParentAnchor & ShapeSinkerAnchoring.Bottom) == ShapeSinkerAnchoring.Bottom)
 						{
 							// This is the same in-place swap as for left: a vertical shape is
 							// turned horizontal when the port moves to the right side.
@@ -137,12 +137,12 @@ namespace VHDLShapesLibrary
 				}
 
 				//top
-				if(((int)value & 4) == 4)
+				if((value & ShapeSinkerAnchoring.Top) == ShapeSinkerAnchoring.Top)
 				{
 					if(PortConnector != null)
 					{
 						PortConnector.ConnectorLocation = ConnectorLocation.TOP;
-						if(((int)ParentAnchor & 1) == 1 || ((int)ParentAnchor & 2) == 2)
+						if((ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left || (ParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right)
 						{
 							// Moving to top from a left or right anchor swaps the sides back, so
 							// 20x10 becomes 10x20.
@@ -155,12 +155,12 @@ namespace VHDLShapesLibrary
 				}
 				
 				//bottom
-				if(((int)value & 8) == 8)
+				if((value & ShapeSinkerAnchoring.Bottom) == ShapeSinkerAnchoring.Bottom)
 				{
 					if(PortConnector != null)
 					{
 						PortConnector.ConnectorLocation = ConnectorLocation.BOTTOM;
-						if(((int)ParentAnchor & 1) == 1 || ((int)ParentAnchor & 2) == 2)
+						if((ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left || (ParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right)
 						{
 							// This is the same swap for bottom. If several side bits are set in
 							// value, each matching block runs, and the later one wins the
@@ -212,10 +212,10 @@ namespace VHDLShapesLibrary
 		{
 			// Horizontal anchors get a 20x10 box and vertical ones 10x20. With no side bit set,
 			// the box is a 20x20 square.
-			if(((int)pParentAnchor & 1) == 1 || ((int)pParentAnchor & 2) == 2)
+			if((pParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left || (pParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right)
 				Rectangle = new RectangleF(0, 0, 20, 10);
 
-			else if(((int)pParentAnchor & 4) == 4 || ((int)pParentAnchor & 8) == 8)
+			else if((pParentAnchor & ShapeSinkerAnchoring.Top) == ShapeSinkerAnchoring.Top || (pParentAnchor & ShapeSinkerAnchoring.Bottom) == ShapeSinkerAnchoring.Bottom)
 				Rectangle = new RectangleF(0, 0, 10, 20);
 
 			else Rectangle = new RectangleF(0, 0, 20, 20);
@@ -296,9 +296,9 @@ namespace VHDLShapesLibrary
 			Font labelfont;
 			PointF xy;
 
-			// On a left or right edge, a port whose mode value is 0 or an OUT port is drawn as a
+			// On a left or right edge, an IN or OUT port is drawn as a
 			// filled body with an arrowhead on the right quarter.
-			if((((int)ParentAnchor & 1) == 1 || ((int)ParentAnchor & 2) == 2) && ((int)PortMode == 0 || PortMode == VHDLPortMode.OUT))
+			if(((ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left || (ParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right) && (PortMode == VHDLPortMode.IN || PortMode == VHDLPortMode.OUT))
 			{
 				Points = new PointF[3]{
 										  new PointF(Rectangle.Right, (Rectangle.Y + (float)(Rectangle.Height / 2.0))),
@@ -310,7 +310,7 @@ namespace VHDLShapesLibrary
 			}
 			else
 			{
-				if(((((int)ParentAnchor & 1) == 1 || ((int)ParentAnchor & 2) == 2) && PortMode == VHDLPortMode.BUFFER))
+				if((((ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left || (ParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right) && PortMode == VHDLPortMode.BUFFER))
 				{
 					g.FillRectangle(sBrush, Rectangle.X, Rectangle.Y, Rectangle.Width, Rectangle.Height);
 
@@ -319,7 +319,7 @@ namespace VHDLShapesLibrary
 				{
 					// A GLOBAL port is drawn as a red outlined ellipse on the half that faces the
 					// anchored side.
-					if((((int)ParentAnchor & 1) == 1) && PortMode == VHDLPortMode.GLOBAL)
+					if(((ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left) && PortMode == VHDLPortMode.GLOBAL)
 					{
 						g.DrawEllipse(clkBrush = new Pen(Color.FromArgb(240, 10, 10)), 
 							new RectangleF(Rectangle.X, Rectangle.Y, (float)(Rectangle.Width / 2.0), Rectangle.Height));
@@ -327,7 +327,7 @@ namespace VHDLShapesLibrary
 					}
 					else
 					{
-						if((((int)ParentAnchor & 2) == 2) && PortMode == VHDLPortMode.GLOBAL)
+						if(((ParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right) && PortMode == VHDLPortMode.GLOBAL)
 						{
 							g.DrawEllipse(clkBrush = new Pen(Color.FromArgb(240, 10, 10)),
 								new RectangleF(Rectangle.X + (float)(Rectangle.Width / 2.0), Rectangle.Y, (float)(Rectangle.Width / 2.0), Rectangle.Height));
@@ -335,7 +335,7 @@ namespace VHDLShapesLibrary
 						}
 						else
 						{
-							if(((int)ParentAnchor & 1) == 1 || ((int)ParentAnchor & 2) == 2)
+							if((ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left || (ParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right)
 							{
 								// The remaining left or right ports get a six-point double-pointed
 								// shape, one quarter of the width in from each end. Top and bottom
@@ -366,7 +366,7 @@ namespace VHDLShapesLibrary
 
 			//port name label
 
-			if(((int)ParentAnchor & 1) == 1) // == LEFT
+			if((ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left) // == LEFT
 			{
 				formatter.Alignment = StringAlignment.Near;
 				g.DrawString(PortName, Font, TextBrush, Rectangle.Right + 3, Rectangle.Y, formatter);
@@ -377,7 +377,7 @@ namespace VHDLShapesLibrary
 			}
 			else
 			{
-				if(((int)ParentAnchor & 2) == 2) // == RIGHT
+				if((ParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right) // == RIGHT
 				{
 					formatter.Alignment = StringAlignment.Far;
 					g.DrawString(PortName, Font, TextBrush, Rectangle.X - 3, Rectangle.Y, formatter);
@@ -395,7 +395,7 @@ namespace VHDLShapesLibrary
 				// This font is 2 points smaller than the shape font. The result would be zero or
 				// negative for shape fonts of 2 points or less.
 				labelfont  = new Font(Font.Name,Font.SizeInPoints - 2 , Font.Style);
-				if(((int)ParentAnchor & 1) == 1) // == LEFT
+				if((ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left) // == LEFT
 				{				
 					xy = Location;
 					g.DrawLine(Pen, xy.X - 5, xy.Y, xy.X - 10, xy.Y + 10);
@@ -420,7 +420,7 @@ namespace VHDLShapesLibrary
 
 				labelfont = new Font(Font.Name, Font.SizeInPoints - 2, Font.Style);
 				labelSize = g.MeasureString(now_value, labelfont);
-				if(((int)ParentAnchor & 1) == 1) //left
+				if((ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left) //left
 				{
 					xy = Location;
 					// A behavioural entity or test bench uses the full font and centres the value
