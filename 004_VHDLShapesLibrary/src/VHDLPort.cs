@@ -428,7 +428,7 @@ namespace VHDLShapesLibrary
 					if(ParentShape is VHDLBehEntity || IsTB) 
 					{
 						labelSize = g.MeasureString(now_value, Font);
-						g.DrawString(now_value, Font, sBrush2, xy.X - 2 - (float)(labelSize.Width), 
+						g.DrawString(now_value, Font, sBrush2, xy.X - 2 - labelSize.Width, 
 							xy.Y + (float)((Height - labelSize.Height) / 2.0));
 						DRectangle = RectangleF.Union(DRectangle, 
 							new RectangleF(xy.X - 2 - labelSize.Width, xy.Y + (float)((Height - labelSize.Height) / 2.0), 
@@ -439,9 +439,9 @@ namespace VHDLShapesLibrary
 						// On a parent entity with Parna set, a vector port's value is drawn below
 						// the mid-line. Otherwise it is drawn just above it.
 						if((ParentShape is VHDLEntity) && ((VHDLEntity)ParentShape).Parna && PortType.Contains("vector"))
-							g.DrawString(now_value, labelfont, sBrush2, xy.X - 2 - (float)(labelSize.Width), xy.Y + (float)((Height / 2.0)));
+							g.DrawString(now_value, labelfont, sBrush2, xy.X - 2 - labelSize.Width, xy.Y + (float)((Height / 2.0)));
 						else
-							g.DrawString(now_value, labelfont, sBrush2, xy.X - 2 - (float)(labelSize.Width), 
+							g.DrawString(now_value, labelfont, sBrush2, xy.X - 2 - labelSize.Width, 
 								xy.Y + (float)((Height / 2.0) - labelSize.Height));
 					}
 				}

@@ -272,7 +272,7 @@ namespace VHDLShapesLibrary
                     if (signal.GetAllPinValuesString() != "")
                         signal.Text += "\nSignalValue:\n" + signal.GetAllPinValuesString();
                     // Signals go through AddSignal rather than AddShape.
-                    mgraphControl.AddSignal((NetronGraphLib.Shape)signal);
+                    mgraphControl.AddSignal(signal);
                 } while (pxnav.MoveToNext("Signal", mXMLNamespace));
                 pxnav.MoveToParent();
             }

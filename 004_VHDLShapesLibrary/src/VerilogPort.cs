@@ -302,15 +302,15 @@ namespace VHDLShapesLibrary
             if (((this.ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left || (this.ParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right) && (this.PortMode == VerilogPortMode.input || this.PortMode == VerilogPortMode.output))
             {
                 points = new PointF[]{
-                new PointF((float)(this.Rectangle.Left), (float)(this.Rectangle.Bottom))
+                new PointF(this.Rectangle.Left, this.Rectangle.Bottom)
                 ,
-                new PointF((float)(this.Rectangle.Left), (this.Rectangle.Top))
+                new PointF(this.Rectangle.Left, (this.Rectangle.Top))
                 ,
-                new PointF((float)(this.Rectangle.Right - (this.Rectangle.Width / 4.0)),(float)(this.Rectangle.Top))
+                new PointF((float)(this.Rectangle.Right - (this.Rectangle.Width / 4.0)),this.Rectangle.Top)
                 ,
-                new PointF((float)(this.Rectangle.Right), (float)(this.Rectangle.Top + (this.Rectangle.Height / 2.0)))
+                new PointF(this.Rectangle.Right, (float)(this.Rectangle.Top + (this.Rectangle.Height / 2.0)))
                 , 
-                 new PointF((float)(this.Rectangle.Right - (this.Rectangle.Width / 4.0)),(float)(this.Rectangle.Bottom))
+                 new PointF((float)(this.Rectangle.Right - (this.Rectangle.Width / 4.0)),this.Rectangle.Bottom)
             };
             }
             else
@@ -320,17 +320,17 @@ namespace VHDLShapesLibrary
                 if ((this.ParentAnchor & ShapeSinkerAnchoring.Left) == ShapeSinkerAnchoring.Left || (this.ParentAnchor & ShapeSinkerAnchoring.Right) == ShapeSinkerAnchoring.Right)
                 {
                     points = new PointF[]{
-                            new PointF((float)(this.Rectangle.Right), (float)(this.Rectangle.Y + (this.Rectangle.Height / 2.0)))
+                            new PointF(this.Rectangle.Right, (float)(this.Rectangle.Y + (this.Rectangle.Height / 2.0)))
                             ,
-                            new PointF((float)(this.Rectangle.Right - (this.Rectangle.Width / 4.0)),(float)(this.Rectangle.Bottom))
+                            new PointF((float)(this.Rectangle.Right - (this.Rectangle.Width / 4.0)),this.Rectangle.Bottom)
                             ,
-                            new PointF((float)(this.Rectangle.X + (this.Rectangle.Width / 4.0)),(float)(this.Rectangle.Bottom))
+                            new PointF((float)(this.Rectangle.X + (this.Rectangle.Width / 4.0)),this.Rectangle.Bottom)
                             ,
-                            new PointF((float)(this.Rectangle.X), (float)(this.Rectangle.Y + (this.Rectangle.Height / 2.0)))
+                            new PointF(this.Rectangle.X, (float)(this.Rectangle.Y + (this.Rectangle.Height / 2.0)))
                             ,
-                            new PointF((float)(this.Rectangle.X + (this.Rectangle.Width / 4.0)),(float)(this.Rectangle.Y))
+                            new PointF((float)(this.Rectangle.X + (this.Rectangle.Width / 4.0)),this.Rectangle.Y)
                             ,
-                            new PointF((float)(this.Rectangle.Right - (this.Rectangle.Width / 4.0)),(float)(this.Rectangle.Y))
+                            new PointF((float)(this.Rectangle.Right - (this.Rectangle.Width / 4.0)),this.Rectangle.Y)
                     };
                 }
                 else
@@ -342,17 +342,17 @@ namespace VHDLShapesLibrary
                     if ((this.ParentAnchor & ShapeSinkerAnchoring.Top) == ShapeSinkerAnchoring.Top || (this.ParentAnchor & ShapeSinkerAnchoring.Bottom) == ShapeSinkerAnchoring.Bottom)
                     {
                         points = new PointF[]{
-                            new PointF((float)(this.Rectangle.Left), (float)(this.Rectangle.Y + (this.Rectangle.Height *3.0 / 4.0)))
+                            new PointF(this.Rectangle.Left, (float)(this.Rectangle.Y + (this.Rectangle.Height *3.0 / 4.0)))
                             ,
-                            new PointF((float)(this.Rectangle.Left + (this.Rectangle.Width *1.0 / 2.0)),(float)(this.Rectangle.Bottom))
+                            new PointF((float)(this.Rectangle.Left + (this.Rectangle.Width *1.0 / 2.0)),this.Rectangle.Bottom)
                             ,
-                            new PointF((float)(this.Rectangle.Right), (float)((this.Rectangle.Y + (this.Rectangle.Height * 3.0 / 4.0))))
+                            new PointF(this.Rectangle.Right, (float)((this.Rectangle.Y + (this.Rectangle.Height * 3.0 / 4.0))))
                             ,
-                            new PointF((float)(this.Rectangle.Right), (float)(this.Rectangle.Y + (this.Rectangle.Height*1.0) / 4.0))
+                            new PointF(this.Rectangle.Right, (float)(this.Rectangle.Y + (this.Rectangle.Height*1.0) / 4.0))
                             ,
-                            new PointF((float)(this.Rectangle.Left + (this.Rectangle.Width * 1.0) / 2.0),(float)(this.Rectangle.Top))
+                            new PointF((float)(this.Rectangle.Left + (this.Rectangle.Width * 1.0) / 2.0),this.Rectangle.Top)
                             ,
-                            new PointF((float)(this.Rectangle.Left),(float)(this.Rectangle.Y + (this.Rectangle.Height *1.0) / 4.0))
+                            new PointF(this.Rectangle.Left,(float)(this.Rectangle.Y + (this.Rectangle.Height *1.0) / 4.0))
                             };
                     }
                 }
