@@ -337,7 +337,6 @@ namespace VHDLShapesLibrary
                     string porttype = "";
                     VHDLPortMode portMode = VHDLPortMode.OUT;
                     NetronGraphLib.ShapeSinkerAnchoring portAnchor = NetronGraphLib.ShapeSinkerAnchoring.EAST;
-                    float x = 0; float y = 0; float w = 20; float h = 20;
                     int pincount = -1;
                     if (pxnav.MoveToChild("PortName", mXMLNamespace))
                     {
@@ -800,7 +799,6 @@ namespace VHDLShapesLibrary
         {
             int count = 0;
             NetronGraphLib.Connector frmPort = null, toPort = null;
-            NetronGraphLib.Shape frmShape = null, toShape = null;
             string frmEnt = "" ,
                 frmPortName = "",
                 frmRangeName = "",
@@ -819,7 +817,6 @@ namespace VHDLShapesLibrary
                     // Every field is reset per connection, so a missing PortFrom or PortTo
                     // attribute leaves "" instead of the previous connection's value.
                     frmPort = null; toPort = null;
-                    frmShape = null; toShape = null;
                     frmEnt = ""; frmPortName = ""; toEnt = ""; frmRangeName = ""; toRangeName = "";
                     toPortName = "";
                     connectionName = "";

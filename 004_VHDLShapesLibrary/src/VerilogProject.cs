@@ -519,9 +519,6 @@ namespace VHDLShapesLibrary
              Connector connFrom = null;
              Connector connTo = null;
 
-             Shape instModuleTo = null;
-             Shape instModuleFrom = null;
-
              string ConFromInstanceName = "";
              string ConFromPortName = "";
              string ConFromRangeName = "";
@@ -540,9 +537,6 @@ namespace VHDLShapesLibrary
                      {
                          connFrom = null;
                          connTo   = null;
-
-                         instModuleTo = null;
-                         instModuleFrom = null;
 
                          ConFromInstanceName = "";
                          ConFromPortName     = "";
