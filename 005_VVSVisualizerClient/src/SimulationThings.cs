@@ -37,9 +37,8 @@ namespace VVSVisualizerClient
 
             // The loop does not stop at the first match, so if names repeat, the last matching
             // design is used.
-            foreach (var ch in designs)
+            foreach (Design d in designs)
             {
-                Design d = ch;
                 if (d.Architecture.GetEntityArchitectureName() == ae)
                     des = d;
             }
@@ -49,9 +48,8 @@ namespace VVSVisualizerClient
 
             SimulationVal val = new SimulationVal();
 
-            foreach (var sh in des.VhdlProject.graphControl.Shapes)
+            foreach (Shape shape in des.VhdlProject.graphControl.Shapes)
             {
-                Shape shape = (Shape)sh;
                 // Only at the top level are the design's own ports added. Ports whose parent is a
                 // VHDLEntity belong to component instances and are handled in the third pass.
                 if ((inst == "") && (shape is VHDLPort) && !(((VHDLPort)shape).ParentShape is VHDLEntity))
@@ -78,9 +76,8 @@ namespace VVSVisualizerClient
                 }
             }
 
-            foreach (var sh in des.VhdlProject.graphControl.GetSignals())
+            foreach (Shape shape in des.VhdlProject.graphControl.GetSignals())
             {
-                Shape shape = (Shape)sh;
                 bool instance = false;
                 string meno = ((VHDLPort)shape).PortName;
                 // In a nested instance, names inside the value expression are rewritten to carry
@@ -91,9 +88,8 @@ namespace VVSVisualizerClient
                     meno = inst + "." + meno;
                     string hodnota = ((VHDLPort)shape).GetValue(-1);
 
-                    foreach (var cpshape in des.VhdlProject.graphControl.Shapes)
+                    foreach (Shape vhdlshape in des.VhdlProject.graphControl.Shapes)
                     {
-                        Shape vhdlshape = (Shape)cpshape;
 
                         if (!(vhdlshape is VHDLPort) || ((VHDLPort)vhdlshape).ParentShape is VHDLEntity)
                             continue;
@@ -112,9 +108,8 @@ namespace VVSVisualizerClient
                     List<Shape> sgs = des.VhdlProject.graphControl.GetSignals();
                     if (sgs != null)
                     {
-                        foreach (var chs in sgs)
+                        foreach (Shape vhdlshape in sgs)
                         {
-                            Shape vhdlshape = (Shape)chs;
 
                             hodnota = hodnota.Replace(" " + ((VHDLPort)vhdlshape).PortName + " ", " " + inst + "." + ((VHDLPort)vhdlshape).PortName + " ");
 
@@ -141,9 +136,8 @@ namespace VVSVisualizerClient
                             // Each pin restarts from its own value and is rewritten again. Here
                             // every port is considered, including ports of instances.
                             hodnota = ((VHDLPort)shape).GetValue(i);
-                            foreach (var cpshape in des.VhdlProject.graphControl.Shapes)
+                            foreach (Shape vhdlshape in des.VhdlProject.graphControl.Shapes)
                             {
-                                Shape vhdlshape = (Shape)cpshape;
 
                                 if (!(vhdlshape is VHDLPort))
                                     continue;
@@ -158,9 +152,8 @@ namespace VVSVisualizerClient
 
                             if (sgs != null)
                             {
-                                foreach (var chs in sgs)
+                                foreach (Shape vhdlshape in sgs)
                                 {
-                                    Shape vhdlshape = (Shape)chs;
 
                                     hodnota = hodnota.Replace(" " + ((VHDLPort)vhdlshape).PortName + " ", " " + inst + "." + ((VHDLPort)vhdlshape).PortName + " ");
 
@@ -250,9 +243,8 @@ namespace VVSVisualizerClient
                 }
             }
 
-            foreach (var sh in des.VhdlProject.graphControl.Shapes)
+            foreach (Shape shape in des.VhdlProject.graphControl.Shapes)
             {
-                Shape shape = (Shape)sh;
                 // This pass covers ports of component instances drawn in this design. Each is
                 // named "instance.port" and also prefixed with inst when nested.
                 if ((shape is VHDLPort) && (((VHDLPort)shape).ParentShape is VHDLEntity))
@@ -274,9 +266,8 @@ namespace VVSVisualizerClient
                         string hodnota = ((VHDLPort)shape).GetValue(-1);
                         // The instance's inner shapes are treated as ports of that instance. Their
                         // "instance.port" references are rewritten to gain the outer path.
-                        foreach (var cpshape in ((VHDLEntity)((VHDLPort)shape).ParentShape).InnerShapesCollection)
+                        foreach (Shape vhdlshape in ((VHDLEntity)((VHDLPort)shape).ParentShape).InnerShapesCollection)
                         {
-                            Shape vhdlshape = (Shape)cpshape;
 
                             hodnota = hodnota.Replace(" " + ((VHDLEntity)((VHDLPort)vhdlshape).ParentShape).InstanceName + "." + ((VHDLPort)vhdlshape).PortName + " ", " " + inst + "." + ((VHDLEntity)((VHDLPort)vhdlshape).ParentShape).InstanceName + "." + ((VHDLPort)vhdlshape).PortName + " ");
 
@@ -290,18 +281,16 @@ namespace VVSVisualizerClient
                         // Signals come from the design whose architecture the instance uses. If
                         // several match, the last one wins, and if none match, the signal rewrite
                         // is skipped.
-                        foreach (var dd in designs)
+                        foreach (Design desd in designs)
                         {
-                            Design desd = dd;
                             if (((VHDLEntity)((VHDLPort)shape).ParentShape).GetEntityArchitectureName() == desd.Architecture.GetEntityArchitectureName())
                                 sgs = desd.VhdlProject.graphControl.GetSignals();
                         }
 
                         if (sgs != null)
                         {
-                            foreach (var chs in sgs)
+                            foreach (Shape vhdlshape in sgs)
                             {
-                                Shape vhdlshape = (Shape)chs;
 
                                 hodnota = hodnota.Replace(" " + ((VHDLPort)vhdlshape).PortName + " ", " " + inst + "." + ((VHDLPort)vhdlshape).PortName + " ");
 
@@ -325,9 +314,8 @@ namespace VVSVisualizerClient
                             for (int i = 0; i < ((VHDLPort)shape).pinCount; i++)
                             {
                                 hodnota = ((VHDLPort)shape).GetValue(i);
-                                foreach (var cpshape in ((VHDLEntity)((VHDLPort)shape).ParentShape).InnerShapesCollection)
+                                foreach (Shape vhdlshape in ((VHDLEntity)((VHDLPort)shape).ParentShape).InnerShapesCollection)
                                 {
-                                    Shape vhdlshape = (Shape)cpshape;
 
                                     hodnota = hodnota.Replace(" " + ((VHDLEntity)((VHDLPort)vhdlshape).ParentShape).InstanceName + "." + ((VHDLPort)vhdlshape).PortName + " ", " " + inst + "." + ((VHDLEntity)((VHDLPort)vhdlshape).ParentShape).InstanceName + "." + ((VHDLPort)vhdlshape).PortName + " ");
 
@@ -339,9 +327,8 @@ namespace VVSVisualizerClient
 
                                 if (sgs != null)
                                 {
-                                    foreach (var chs in sgs)
+                                    foreach (Shape vhdlshape in sgs)
                                     {
-                                        Shape vhdlshape = (Shape)chs;
 
                                         hodnota = hodnota.Replace(" " + ((VHDLPort)vhdlshape).PortName + " ", " " + inst + "." + ((VHDLPort)vhdlshape).PortName + " ");
 
@@ -374,9 +361,8 @@ namespace VVSVisualizerClient
             // Recurses into each component instance, extending the path with its instance name.
             // Instances whose architecture equals ae are skipped, so a design never recurses
             // directly into itself.
-            foreach (var sh in des.VhdlProject.graphControl.Shapes)
+            foreach (Shape shape in des.VhdlProject.graphControl.Shapes)
             {
-                Shape shape = (Shape)sh;
                 if ((shape is VHDLEntity) && ((VHDLEntity)shape).GetEntityArchitectureName() != ae)
                 {
                     SimulationVal vv = null;
