@@ -16,17 +16,17 @@ namespace VerilogToXML
     class ModuleInstance
     {
         // token types of the parse tree
-        const int CommaSymbol = 6;
-        const int EndParenthesis = 7;
-        const int Dot = 8;
-        const int Concat = 9;
-        const int EndConcat = 10;
-        const int RangeSymbol = 11;
-        const int Colon = 12;
-        const int EndRangeSymbol = 13;
-        const int Identifier = 15;
-        const int IdentifierRef = 19;
-        const int LeftBrace = 52;
+        const int CommaSymbol = verilogLexer.COMMA;
+        const int EndParenthesis = verilogLexer.RPAREN;
+        const int Dot = verilogLexer.DOT;
+        const int Concat = verilogLexer.LCURLY;
+        const int EndConcat = verilogLexer.RCURLY;
+        const int RangeSymbol = verilogLexer.LBRACK;
+        const int Colon = verilogLexer.COLON;
+        const int EndRangeSymbol = verilogLexer.RBRACK;
+        const int Identifier = verilogLexer.NUMBER;
+        const int IdentifierRef = verilogLexer.IDENT;
+        const int LeftBrace = verilogLexer.SIMPLEIDENTIFIER;
 
         public Module Module;
         public Rectangle Position;
