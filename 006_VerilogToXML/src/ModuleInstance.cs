@@ -24,9 +24,9 @@ namespace VerilogToXML
         const int RangeSymbol = verilogLexer.LBRACK;
         const int Colon = verilogLexer.COLON;
         const int EndRangeSymbol = verilogLexer.RBRACK;
-        const int Identifier = verilogLexer.NUMBER;
+        const int Number = verilogLexer.NUMBER;
         const int IdentifierRef = verilogLexer.IDENT;
-        const int LeftBrace = verilogLexer.SIMPLEIDENTIFIER;
+        const int SimpleIdentifier = verilogLexer.SIMPLEIDENTIFIER;
 
         public Module Module;
         public Rectangle Position;
@@ -51,9 +51,9 @@ namespace VerilogToXML
             // Matches "[low:high]" after the instance name; any other bracket form is skipped
             // whole by the loop below without storing bounds.
             if (tree.GetChild(index).Type == RangeSymbol &&
-                tree.GetChild(index + 1).Type == Identifier &&
+                tree.GetChild(index + 1).Type == Number &&
                 tree.GetChild(index + 2).Type == Colon &&
-                tree.GetChild(index + 3).Type == Identifier &&
+                tree.GetChild(index + 3).Type == Number &&
                 tree.GetChild(index + 4).Type == EndRangeSymbol)
             {
                 _low = Convert.ToInt32(tree.GetChild(index + 1).Text);
@@ -145,7 +145,7 @@ namespace VerilogToXML
             {
                 // unequal range (single mapping in vector / concatenated mapping)
                 if (tree.GetChild(index + 4).Type == RangeSymbol &&
-                    tree.GetChild(index + 5).Type == Identifier &&
+                    tree.GetChild(index + 5).Type == Number &&
                     tree.GetChild(index + 6).Type == EndRangeSymbol
                     && Convert.ToInt32(tree.GetChild(index + 5).Text) < tempPC.NetBitList.Capacity)
                 {
@@ -161,9 +161,9 @@ namespace VerilogToXML
 
                 }
                 else if (tree.GetChild(index + 4).Type == RangeSymbol &&
-                   tree.GetChild(index + 5).Type == Identifier &&
+                   tree.GetChild(index + 5).Type == Number &&
                    tree.GetChild(index + 6).Type == Colon &&
-                   tree.GetChild(index + 7).Type == Identifier &&
+                   tree.GetChild(index + 7).Type == Number &&
                    tempPC.NetBitList.Capacity >= Convert.ToInt32(tree.GetChild(index + 7).Text) - Convert.ToInt32(tree.GetChild(index + 5).Text))
                 {
                     // mapping subvector in vector                     
@@ -218,7 +218,7 @@ namespace VerilogToXML
             else
             {
                 if (tree.GetChild(index + 1).Type == RangeSymbol &&
-                    tree.GetChild(index + 2).Type == Identifier &&
+                    tree.GetChild(index + 2).Type == Number &&
                     tree.GetChild(index + 3).Type == EndRangeSymbol)
                 {
                     temppc.NetBitList[Convert.ToInt32(tree.GetChild(index + 2).Text)] = true;
@@ -301,7 +301,7 @@ namespace VerilogToXML
             {
                 // unequal range (single mapping in vector / concatenated mapping)
                 if (tree.GetChild(index + 1).Type == RangeSymbol &&
-                    tree.GetChild(index + 2).Type == Identifier &&
+                    tree.GetChild(index + 2).Type == Number &&
                     tree.GetChild(index + 3).Type == EndRangeSymbol
                     && Convert.ToInt32(tree.GetChild(index + 2).Text) < tempPC.NetBitList.Capacity)
                 {
@@ -316,9 +316,9 @@ namespace VerilogToXML
 
                 }
                 else if (tree.GetChild(index + 1).Type == RangeSymbol &&
-                   tree.GetChild(index + 2).Type == Identifier &&
+                   tree.GetChild(index + 2).Type == Number &&
                    tree.GetChild(index + 3).Type == Colon &&
-                   tree.GetChild(index + 4).Type == Identifier &&
+                   tree.GetChild(index + 4).Type == Number &&
                    tree.GetChild(index + 5).Type == EndRangeSymbol &&
                    tempPC.NetBitList.Capacity >= Convert.ToInt32(tree.GetChild(index + 4).Text) - Convert.ToInt32(tree.GetChild(index + 2).Text))
                 {
@@ -365,7 +365,7 @@ namespace VerilogToXML
 
         /// <summary>
         /// Chooses the mapping style from the first token: a dot means named, an identifier
-        /// reference or brace means positional, a bare identifier is a constant.
+        /// reference or brace means positional, a number is a constant.
         /// </summary>
         public int ParsePortConnection(CommonTree tree, int index, int order)
         {
@@ -381,7 +381,7 @@ namespace VerilogToXML
                     // implicit mapping
                     return ParseImplicitMapping(tree, index, order);
                 }
-                else if (tree.GetChild(index).Type == Identifier)
+                else if (tree.GetChild(index).Type == Number)
                 {
                     // constant
                     return ParseConstant(tree, index, order);
