@@ -35,7 +35,7 @@ namespace VerilogToXML
         /// <summary>
         /// Lexes the files into one flat tree, makes every module and primitive (pass A), then the
         /// instances inside the modules (pass B): each name of a known module or primitive starts
-        /// an instance, so forms 006 does not take (e.g. "sub #(8) u1 (...)") end in its own
+        /// an instance, so forms the reader does not take (e.g. "sub #(8) u1 (...)") end in its own
         /// syntax error.
         /// </summary>
         public void Read()

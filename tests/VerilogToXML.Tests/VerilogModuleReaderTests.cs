@@ -114,7 +114,7 @@ namespace VerilogToXML.Tests
         }
 
         [Fact]
-        public void ConstructsRejectedBy006GiveItsSyntaxErrors()
+        public void ConstructsRejectedByTheReaderGiveItsSyntaxErrors()
         {
             // input wire is refused by the declaration scan (pass A), a parameter value by the
             // instance scan (pass B).
