@@ -228,8 +228,8 @@ namespace VHDL2XML
                     eci.InstanceName = GrammarTreeToString.ToMyString(tree.GetChild(0));
 
                     // A plain component instantiation carries the component name directly. The
-                    // INSTANTIATED_UNIT form carries it as the second child of the unit node.
-                    if (inst.Type == VHDLLexer.INSTANTIATED_UNIT)
+                    // "component" keyword form carries it as the second child of the unit node.
+                    if (inst.Type == VHDLLexer.COMPONENT)
                         eci.ComponentName = GrammarTreeToString.ToMyString(tree.GetChild(1).GetChild(1));
                     else
                         eci.ComponentName = GrammarTreeToString.ToMyString(inst);
@@ -1575,7 +1575,7 @@ namespace VHDL2XML
         private static class VHDLLexer
         {
             public const int OTHERS = 33;
-            public const int INSTANTIATED_UNIT = 34;
+            public const int COMPONENT = 34;
             public const int CONFIGURATION = 37;
             public const int ENTITY = 46;
             public const int ALL = 60;
