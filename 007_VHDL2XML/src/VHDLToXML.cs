@@ -83,7 +83,7 @@ namespace VHDL2XML
                     CommonTokenStream tokens = new CommonTokenStream(lex);
                     vamsCSharp3Parser parser = new vamsCSharp3Parser(tokens);
                     vamsCSharp3Parser.design_file_return dfstart = parser.design_file();
-                    dftree = (CommonTree)dfstart.Tree;
+                    dftree = dfstart.Tree;
                     RecurzParse(0, d.FileName, d.LibraryName, "", dftree);
                 }
                 catch (Exception e)
