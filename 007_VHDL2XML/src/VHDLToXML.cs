@@ -694,7 +694,7 @@ namespace VHDL2XML
                                 wnes = Architectures[archcount].MaxLeft;
                             }
 
-                            XElement epcounen = new XElement("Port", new XAttribute("anchor", eanchr.ToMyString()), new XAttribute("x", wnes.ToString()), new XAttribute("y", hnes.ToString()), new XAttribute("width", "20"), new XAttribute("height", "10"), new XElement("PortName", Architectures[archcount].EntityReference.Ports[u].Name), new XElement("PortMode", eportDir.ToMyString()), new XElement("PortType", Architectures[archcount].EntityReference.Ports[u].Type), new XElement("PortPinCount", Architectures[archcount].EntityReference.Ports[u].pinCount));
+                            XElement portElement = new XElement("Port", new XAttribute("anchor", eanchr.ToMyString()), new XAttribute("x", wnes.ToString()), new XAttribute("y", hnes.ToString()), new XAttribute("width", "20"), new XAttribute("height", "10"), new XElement("PortName", Architectures[archcount].EntityReference.Ports[u].Name), new XElement("PortMode", eportDir.ToMyString()), new XElement("PortType", Architectures[archcount].EntityReference.Ports[u].Type), new XElement("PortPinCount", Architectures[archcount].EntityReference.Ports[u].pinCount));
 
                             if (Architectures[archcount].EntityReference.Ports[u].pinCount > 1)
                             {
@@ -705,7 +705,7 @@ namespace VHDL2XML
                                 {
                                     if (Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, e) != "")
                                     {
-                                        epcounen.Add(new XElement("PortValue", new XAttribute("pin", e), Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, e)));
+                                        portElement.Add(new XElement("PortValue", new XAttribute("pin", e), Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, e)));
                                     }
                                     else if (Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, -1) != "")
                                     {
@@ -717,14 +717,14 @@ namespace VHDL2XML
                                             // q(2) ".
                                             if (mstr.Split(' ').Length == 1)
                                             {
-                                                epcounen.Add(new XElement("PortValue", new XAttribute("pin", e), " " + mstr + "(" + e + ") "));
+                                                portElement.Add(new XElement("PortValue", new XAttribute("pin", e), " " + mstr + "(" + e + ") "));
                                             }
                                         }
                                     }
                                 }
                             }
                             if (Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, -1) != "")
-                                epcounen.Add(new XElement("PortValue", Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, -1)));
+                                portElement.Add(new XElement("PortValue", Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, -1)));
                             else if (Architectures[archcount].EntityReference.Ports[u].pinCount > 1 && Architectures[archcount].EntityReference.Ports[u].Direction == portDirection.OUT)
                             {
                                 string tstr = "";
@@ -744,10 +744,10 @@ namespace VHDL2XML
                                     if (gc < Architectures[archcount].EntityReference.Ports[u].pinCount - 1)
                                         tstr += " & ";
                                 }
-                                epcounen.Add(new XElement("PortValue", " " + tstr + " "));
+                                portElement.Add(new XElement("PortValue", " " + tstr + " "));
                             }
 
-                            leports.Add(epcounen);
+                            leports.Add(portElement);
                         }
                         // Global ports are placed after the entity ports, continuing the same row
                         // counters. Right-anchored ones go at x 140 and the rest at MaxLeft.
@@ -787,19 +787,19 @@ namespace VHDL2XML
                         // component ports.
                         foreach (EntityPort epx in Architectures[archcount].Instances[instn].EntityInstance.Ports)
                         {
-                            XElement epcounen2 = new XElement("Port", new XAttribute("anchor", epx.Anchor.ToMyString()), new XAttribute("x", epx.Position.X.ToString()), new XAttribute("y", epx.Position.Y.ToString()), new XAttribute("width", epx.Position.Width.ToString()), new XAttribute("height", epx.Position.Height.ToString()), new XElement("PortName", epx.Name), new XElement("PortMode", epx.Direction.ToMyString()), new XElement("PortType", epx.Type), new XElement("PortPinCount", epx.pinCount));
+                            XElement instancePortElement = new XElement("Port", new XAttribute("anchor", epx.Anchor.ToMyString()), new XAttribute("x", epx.Position.X.ToString()), new XAttribute("y", epx.Position.Y.ToString()), new XAttribute("width", epx.Position.Width.ToString()), new XAttribute("height", epx.Position.Height.ToString()), new XElement("PortName", epx.Name), new XElement("PortMode", epx.Direction.ToMyString()), new XElement("PortType", epx.Type), new XElement("PortPinCount", epx.pinCount));
                             if (epx.pinCount > 1)
                             {
                                 for (int e = 0; e < epx.pinCount; e++)
                                 {
                                     if (Architectures[archcount].opv.GetValueOf(Architectures[archcount].Instances[instn].InstanceName + "." + epx.Name, e) != "")
                                     {
-                                        epcounen2.Add(new XElement("PortValue", new XAttribute("pin", e), Architectures[archcount].opv.GetValueOf(Architectures[archcount].Instances[instn].InstanceName + "." + epx.Name, e)));
+                                        instancePortElement.Add(new XElement("PortValue", new XAttribute("pin", e), Architectures[archcount].opv.GetValueOf(Architectures[archcount].Instances[instn].InstanceName + "." + epx.Name, e)));
                                     }
                                 }
                             }
                             if (Architectures[archcount].opv.GetValueOf(Architectures[archcount].Instances[instn].InstanceName + "." + epx.Name, -1) != "")
-                                epcounen2.Add(new XElement("PortValue", Architectures[archcount].opv.GetValueOf(Architectures[archcount].Instances[instn].InstanceName + "." + epx.Name, -1)));
+                                instancePortElement.Add(new XElement("PortValue", Architectures[archcount].opv.GetValueOf(Architectures[archcount].Instances[instn].InstanceName + "." + epx.Name, -1)));
                             else
                             {
                                 // Unlike the outer ports, the concatenation fallback here applies
@@ -824,10 +824,10 @@ namespace VHDL2XML
                                         if (gc < epx.pinCount - 1)
                                             tstr += " & ";
                                     }
-                                    epcounen2.Add(new XElement("PortValue", " " + tstr + " "));
+                                    instancePortElement.Add(new XElement("PortValue", " " + tstr + " "));
                                 }
                             }
-                            leports2.Add(epcounen2);
+                            leports2.Add(instancePortElement);
                         }
 
                         li.Add(new XElement("EntityInstance", new XAttribute("x", Architectures[archcount].Instances[instn].Position.X.ToString()), new XAttribute("y", Architectures[archcount].Instances[instn].Position.Y.ToString()), new XAttribute("width", Architectures[archcount].Instances[instn].Position.Width.ToString()), new XAttribute("height", Architectures[archcount].Instances[instn].Position.Height.ToString()), new XElement("InstanceName", Architectures[archcount].Instances[instn].InstanceName), new XElement("EntityName", new XAttribute("PackageName", ""), new XAttribute("LibraryName", Architectures[archcount].Instances[instn].EntityLibraryName), Architectures[archcount].Instances[instn].EntityName), new XElement("ArchitectureName", new XAttribute("PackageName", ""), new XAttribute("LibraryName", Architectures[archcount].Instances[instn].ArchitectureLibraryName), Architectures[archcount].Instances[instn].ArchitectureName), new XElement("VHDLPorts", leports2.ToArray())));
@@ -948,7 +948,7 @@ namespace VHDL2XML
 
                         for (int u = 0; u < Architectures[archcount].EntityReference.Ports.Count; u++)
                         {
-                            XElement epcounen = new XElement("Port", new XElement("PortName", Architectures[archcount].EntityReference.Ports[u].Name), new XElement("PortMode", Architectures[archcount].EntityReference.Ports[u].Direction.ToMyString()), new XElement("PortType", Architectures[archcount].EntityReference.Ports[u].Type), new XElement("PortPinCount", Architectures[archcount].EntityReference.Ports[u].pinCount));
+                            XElement portElement = new XElement("Port", new XElement("PortName", Architectures[archcount].EntityReference.Ports[u].Name), new XElement("PortMode", Architectures[archcount].EntityReference.Ports[u].Direction.ToMyString()), new XElement("PortType", Architectures[archcount].EntityReference.Ports[u].Type), new XElement("PortPinCount", Architectures[archcount].EntityReference.Ports[u].pinCount));
 
                             if (Architectures[archcount].EntityReference.Ports[u].pinCount > 1)
                             {
@@ -956,12 +956,12 @@ namespace VHDL2XML
                                 {
                                     if (Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, e) != "")
                                     {
-                                        epcounen.Add(new XElement("PortValue", new XAttribute("pin", e), Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, e)));
+                                        portElement.Add(new XElement("PortValue", new XAttribute("pin", e), Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, e)));
                                     }
                                 }
                             }
                             if (Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, -1) != "")
-                                epcounen.Add(new XElement("PortValue", Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, -1)));
+                                portElement.Add(new XElement("PortValue", Architectures[archcount].opv.GetValueOf(Architectures[archcount].EntityReference.Ports[u].Name, -1)));
                             else if (Architectures[archcount].EntityReference.Ports[u].pinCount > 1 && Architectures[archcount].EntityReference.Ports[u].Direction == portDirection.OUT)
                             {
                                 string tstr = "";
@@ -981,10 +981,10 @@ namespace VHDL2XML
                                     if (gc < Architectures[archcount].EntityReference.Ports[u].pinCount - 1)
                                         tstr += " & ";
                                 }
-                                epcounen.Add(new XElement("PortValue", " " + tstr + " "));
+                                portElement.Add(new XElement("PortValue", " " + tstr + " "));
                             }
 
-                            leports.Add(epcounen);
+                            leports.Add(portElement);
                         }
                     }
                     List<XElement> lsigs = new List<XElement>();
@@ -1387,9 +1387,9 @@ namespace VHDL2XML
                         )
                     )
                 );
-            vamsCSharp3Parser.expression_return asd = pt.expression();
+            vamsCSharp3Parser.expression_return exprstart = pt.expression();
 
-            return RecurzCalc(asd.Tree, type);
+            return RecurzCalc(exprstart.Tree, type);
 
 
 
@@ -1559,13 +1559,13 @@ namespace VHDL2XML
                         )
                     )
                 );
-            vamsCSharp3Parser.waveform_return posa = pt.waveform();
+            vamsCSharp3Parser.waveform_return wfstart = pt.waveform();
 
             // Waveform elements are the children of the root tree, with the comma separators
             // skipped. For "a, b" the result is ["a", "b"].
-            for (int i = 0; i < posa.Tree.ChildCount; i++)
-                if (posa.Tree.GetChild(i).Text != ",")
-                    ls.Add(GrammarTreeToString.ToMyString2(posa.Tree.GetChild(i)));
+            for (int i = 0; i < wfstart.Tree.ChildCount; i++)
+                if (wfstart.Tree.GetChild(i).Text != ",")
+                    ls.Add(GrammarTreeToString.ToMyString2(wfstart.Tree.GetChild(i)));
             return ls;
         }
 
