@@ -1,4 +1,4 @@
-// Lexer for the Verilog reader of 006 (VerilogToXML): it turns the text into the flat token list
+// Lexer for the Verilog reader of VerilogToXML: it turns the text into the flat token list
 // that Module, Primitive and ModuleInstance walk. The token numbers those classes fix are pinned
 // in ../verilog.tokens; every other token is numbered after them.
 lexer grammar verilogLexer;
@@ -8,7 +8,7 @@ options {
     tokenVocab = verilog;
 }
 
-// Imaginary types named by 006's Module; this lexer never emits them.
+// Imaginary types named by the Module of VerilogToXML; this lexer never emits them.
 tokens {
     DELAY; ANDREDUCTION; ORREDUCTION;
     LEVELSENSITIVE_EVENTCONTROL; END_LEVELSENSITIVE_EVENTCONTROL;
