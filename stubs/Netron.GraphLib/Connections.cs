@@ -1,5 +1,5 @@
 // Stand-in for the connector and connection classes of the diagram library (Netron.GraphLib):
-// ConnectorLocation, Connector, ConnectorCollection, Connection, Extension. Written from the callers in 004.
+// ConnectorLocation, Connector, ConnectorCollection, Connection, Extension. Written from the callers in VHDLShapesLibrary.
 using System.Collections.Generic;
 using System.Drawing;
 

@@ -1,5 +1,5 @@
 // Stand-in for the diagram control of the diagram library (Netron.GraphLib.UI.GraphControl) and the
-// IGraphSite interface it implements. Written from the callers in 004 and 005.
+// IGraphSite interface it implements. Written from the callers in VHDLShapesLibrary and VVSVisualizerClient.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;

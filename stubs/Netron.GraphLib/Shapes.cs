@@ -1,5 +1,5 @@
 // Stand-in for the shape classes of the diagram library (Netron.GraphLib): Shape, ShapeSinker and its
-// anchoring, ShapeCollection, TextLabel and the shape attribute. Written from the callers in 004 and 005.
+// anchoring, ShapeCollection, TextLabel and the shape attribute. Written from the callers in VHDLShapesLibrary and VVSVisualizerClient.
 using System;
 using System.Collections;
 using System.Collections.Generic;
